@@ -30,6 +30,7 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 using Message = GPSLog.Resources.Message;
 
+using ComboBoxItem = GPSLog.FrmWaiting.ComboBoxItem;
 namespace GPSLog
 {
     /// <summary>

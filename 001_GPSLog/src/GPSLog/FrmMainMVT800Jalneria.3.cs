@@ -22,6 +22,7 @@ using ProtocolClass;
 using Galvovo;
 using GPSLog.Resources;
 
+using ComboBoxItem = GPSLog.FrmWaiting.ComboBoxItem;
 namespace GPSLog
 {
     public partial class FrmMainMVT800Jalneria : Form

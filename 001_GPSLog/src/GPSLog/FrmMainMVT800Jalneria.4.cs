@@ -18,6 +18,7 @@ using GPSLog.DB;
 using System.Configuration.MyConfig;
 using GPSLog.Resources;
 using GPSLog.SerialPort;
+using Message = GPSLog.Resources.Message;
 
 namespace GPSLog
 {

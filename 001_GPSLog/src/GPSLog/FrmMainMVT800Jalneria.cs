@@ -17,6 +17,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using GPSLog.SerialPort;
 
+using ComboBoxItem = GPSLog.FrmWaiting.ComboBoxItem;
 namespace GPSLog
 {
     public partial class FrmMainMVT800Jalneria : Form

@@ -773,14 +773,21 @@ namespace GPSLog
         public static string[] getPortsNameByOrder()
         {
             // Sorts by the number after the first three characters, so COM2 comes before COM10,
-            // which a plain string sort would reverse. A name whose remainder is not an integer
-            // makes Convert.ToInt32 throw. For duplicate numbers, the first name wins.
+            // which a plain string sort would reverse. A name that is not COM and a number, such
+            // as Mono's /dev/ttyS0, is left out. The configured port is listed too when a file of
+            // that name exists, as a pseudo-terminal under Mono does, which the system does not
+            // list. For duplicate numbers, the first name wins.
             string[] COMNamesAll = System.IO.Ports.SerialPort.GetPortNames();
+            if (File.Exists(g_strCOMName))
+            {
+                Array.Resize(ref COMNamesAll, COMNamesAll.Length + 1);
+                COMNamesAll[COMNamesAll.Length - 1] = g_strCOMName;
+            }
             SortedList list = new SortedList();
             for (int i = 0; i < COMNamesAll.Length; i++)
             {
-                int key = Convert.ToInt32(COMNamesAll[i].Substring(3, COMNamesAll[i].Length - 3));
-                if (!list.ContainsKey(key))
+                int key;
+                if (COMNamesAll[i].StartsWith("COM") && int.TryParse(COMNamesAll[i].Substring(3), out key) && !list.ContainsKey(key))
                     list.Add(key, COMNamesAll[i]);
             }
 
