@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds both programs, the stand-ins and the tests, then runs the tests under Mono and Xvfb.
+# Closes with the line "N passed, N failed"; exits non-zero when a test fails or none ran.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build GPSLog.sln -nologo -v quiet
+gcc -shared -fPIC -o stubs/Tracker/ptysignals.so stubs/Tracker/ptysignals.c -ldl
+bin=tests/GPSLog.Tests/bin/Debug/net48
+runner=$(ls -d ~/.nuget/packages/nunit.consolerunner/3.22.0/tools/nunit3-console.exe)
+rm -f "$bin/TestResult.xml"
+(cd "$bin" && LD_PRELOAD="$PWD/../../../../../stubs/Tracker/ptysignals.so" MONO_IOMAP=all \
+   xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" GPSLog.Tests.dll --noheader --inprocess --workers=1 "$@") || true
+result=$(grep -o '<test-run [^>]*' "$bin/TestResult.xml")
+passed=$(sed -E 's/.* passed="([0-9]+)".*/\1/' <<<"$result")
+failed=$(sed -E 's/.* failed="([0-9]+)".*/\1/' <<<"$result")
+echo "$passed passed, $failed failed"
+[ "$failed" = 0 ] && [ "$passed" -gt 0 ]

@@ -1,0 +1,171 @@
+// The device jobs through ClsGPSLogCOM, against the tracker stand-in on a pseudo-terminal.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using DataStructure;
+using Galvovo.SerialPort;
+using GPSLog.DB;
+using GPSLog.SerialPort;
+using NUnit.Framework;
+
+namespace GPSLog.Tests
+{
+    [TestFixture, NonParallelizable]
+    public class SerialLinkTests
+    {
+        string dir;
+        Process tracker;
+        ClsGPSLogCOM com;
+
+        void connect(params string[] log)
+        {
+            dir = StandIns.NewFolder();
+            File.Copy(Path.Combine(StandIns.GPSLogBin, "gpslog.sql"), Path.Combine(dir, "gpslog.sql"));
+            Program.g_DataBase = new ClsDB("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\gpslog.mdb");
+            tracker = StandIns.StartTracker(dir, "MVT800Jalneria", log);
+            Environment.CurrentDirectory = dir;
+            com = new ClsGPSLogCOM(new ClsComSettings { PortIndex = 7, Bandrate = 115200 });
+            Assert.IsTrue(com.OpenCOMPort());
+            com.startTimers();
+        }
+
+        [TearDown]
+        public void Stop()
+        {
+            if (com != null) com.CloseCOMPort();
+            StandIns.Stop(tracker);
+        }
+
+        byte[] deviceInfo()
+        {
+            byte[] info = null;
+            ManualResetEvent got = new ManualResetEvent(false);
+            DeleDeviceInfoResponsed h = d => { info = d; got.Set(); };
+            com.EvnDeviceInfoResponsed += h;
+            com.sendReadDeviceInfo();
+            com.sendCommandInBuffer();
+            Assert.IsTrue(got.WaitOne(5000), "no device info");
+            com.EvnDeviceInfoResponsed -= h;
+            return info;
+        }
+
+        [Test]
+        public void FindsTheTrackerAndReadsItsDeviceInfo()
+        {
+            connect();
+            bool connected = false;
+            ManualResetEvent tested = new ManualResetEvent(false);
+            com.EvnTestDeviceConnected += (ok, interval) => { connected = ok; tested.Set(); };
+            com.sendTestDeviceCommand();
+            Assert.IsTrue(tested.WaitOne(5000));
+            Assert.IsTrue(connected && com.DeviceConnected);
+
+            byte[] info = deviceInfo();
+            Assert.AreEqual(EnumDeviceTypeForMM.MVT800Jalneria, (EnumDeviceTypeForMM)BitConverter.ToUInt16(Program.reverseBytes(info, 0, 2), 0));
+            StringAssert.Contains(StandIns.IMEI, System.Text.Encoding.ASCII.GetString(info, 27, info.Length - 27));
+        }
+
+        [Test]
+        public void WritesASettingThenReadsItBackWithItsCommandType()
+        {
+            connect();
+            bool written = false;
+            byte[] read = null;
+            EnumCommandType type = EnumCommandType.WRITE_SETTINGS;
+            List<int> left = new List<int>();
+            ManualResetEvent done = new ManualResetEvent(false);
+            com.EvnWriteDataResponsed += ok => written = ok;
+            com.EvnReadDataResponsed += (t, offset, data) => { type = t; read = data; };
+            com.EvnCommandStatus += (l, total) => { left.Add(l); if (l == 0) done.Set(); };
+            com.addCommandToBuffer(186, new byte[] { (byte)'8', (byte)'6' }, 2, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+            com.addCommandToBuffer(186, new byte[0], 8, EnumReadWrite.Read, EnumCommandType.READ_GTVT_MAIN_SETTINGS);
+            com.sendCommandInBuffer();
+            Assert.IsTrue(done.WaitOne(5000));
+            Assert.IsTrue(written);
+            Assert.AreEqual(EnumCommandType.READ_GTVT_MAIN_SETTINGS, type);
+            CollectionAssert.AreEqual(new byte[] { 0x38, 0x36, 0, 0, 0, 0, 0, 0 }, read);
+            CollectionAssert.AreEqual(new[] { 1, 0 }, left);
+        }
+
+        [Test]
+        public void ReadsTheLogIntoTheDatabaseAndDeletesItOnTheDevice()
+        {
+            connect(StandIns.Record("2026-12-01 08:05:00", 22.548, 114.062, 45.5, 37, 104500),
+                    StandIns.Record("2026-12-01 08:00:00", -22.5, -114.25, 0, 19, 100000),
+                    StandIns.Record("2026-12-01 08:10:00", 22.5525, 114.0701, 61.25, 37, 110250));
+            deviceInfo();
+            com.IMEI = StandIns.IMEI;
+            List<int> progress = new List<int>();
+            ManualResetEvent completed = new ManualResetEvent(false);
+            com.EvnDataReceived += (readed, total) => progress.Add(readed);
+            com.EvnReadCompleted += () => completed.Set();
+            com.addCommandToBuffer(0, new byte[0], 0, EnumReadWrite.ReadLogData, EnumCommandType.READ_EXT_LOG);
+            com.sendCommandInBuffer();
+            Assert.IsTrue(completed.WaitOne(5000));
+            CollectionAssert.AreEqual(new[] { 3 }, progress);
+            Assert.IsTrue(com.ReadingPlused);
+
+            List<ClsLocationInfo> records = Program.g_DataBase.getLocationInfoRecord(new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), 1, StandIns.IMEI, -1);
+            Assert.AreEqual(3, records.Count);
+            Assert.AreEqual(new DateTime(2026, 12, 1, 8, 0, 0), records[0].GpsInfo.GPSTime);
+            Assert.AreEqual(-22.5, records[0].GpsInfo.Latitude, 1e-9);
+            Assert.AreEqual(-114.25, records[0].GpsInfo.Longitude, 1e-9);
+            Assert.AreEqual(EnumAlarm.OverSpeed, records[0].DeviceState.Alarm);
+            Assert.AreEqual(45.5, records[1].GpsInfo.Speed, 1e-9);
+            Assert.AreEqual(110250u, records[2].Odometers);
+            CollectionAssert.AreEqual(new[] { StandIns.IMEI }, Program.g_DataBase.getAllIMEI());
+
+            bool deleted = false;
+            ManualResetEvent answered = new ManualResetEvent(false);
+            com.EvnDeleteDataResponsed += ok => { deleted = ok; answered.Set(); };
+            com.addCommandToBuffer(0xC6, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
+            com.sendCommandInBuffer();
+            Assert.IsTrue(answered.WaitOne(5000));
+            Assert.IsTrue(deleted);
+            Assert.AreEqual(0u, BitConverter.ToUInt32(Program.reverseBytes(deviceInfo(), 19, 4), 0));
+        }
+
+        [Test]
+        public void PauseStopsTheLogReadAfterTheBatchInFlight()
+        {
+            string[] log = new string[25];
+            for (int i = 0; i < log.Length; i++)
+                log[i] = StandIns.Record("2026-12-01 08:" + i.ToString("00") + ":00", 22.5, 114, 10, 37, (uint)i);
+            connect(log);
+            com.IMEI = StandIns.IMEI;
+            bool completed = false;
+            ManualResetEvent paused = new ManualResetEvent(false);
+            com.EvnDataReceived += (readed, total) => com.sendPause();
+            com.EvnPaused += () => paused.Set();
+            com.EvnReadCompleted += () => completed = true;
+            com.addCommandToBuffer(0, new byte[0], 0, EnumReadWrite.ReadLogData, EnumCommandType.READ_EXT_LOG);
+            com.sendCommandInBuffer();
+            Assert.IsTrue(paused.WaitOne(5000));
+            Assert.IsFalse(completed);
+            Assert.IsTrue(com.ReadingPlused);
+            Assert.AreEqual(10, Program.g_DataBase.getLocationInfoRecord(new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), 1, StandIns.IMEI, -1).Count);
+        }
+
+        [Test]
+        public void ATrackerThatDoesNotAnswerIsReportedMissing()
+        {
+            dir = StandIns.NewFolder();
+            tracker = Process.Start(new ProcessStartInfo("python3", "-c \"import os,time; m,s=os.openpty(); os.symlink(os.ttyname(s),'COM7'); time.sleep(60)\"") { UseShellExecute = false, WorkingDirectory = dir });
+            StandIns.WaitFor(() => File.Exists(Path.Combine(dir, "COM7")), 10);
+            Environment.CurrentDirectory = dir;
+            com = new ClsGPSLogCOM(new ClsComSettings { PortIndex = 7, Bandrate = 115200 });
+            com.ReplyTimeout = 1;
+            com.OpenCOMPort();
+            com.startTimers();
+            bool? connected = null;
+            ManualResetEvent tested = new ManualResetEvent(false);
+            com.EvnTestDeviceConnected += (ok, interval) => { connected = ok; tested.Set(); };
+            com.sendTestDeviceCommand();
+            Assert.IsTrue(tested.WaitOne(5000));
+            Assert.IsFalse(connected.Value);
+            Assert.IsFalse(com.DeviceConnected);
+        }
+    }
+}
