@@ -181,7 +181,7 @@ namespace GPSLog.SerialPort
 
         public static byte[] BuildFrame(byte cmd, uint offset, byte[] data)
         {
-            byte[] f = new byte[data.Length + 14];
+            byte[] f = new byte[data.Length + 13];
             f[0] = f[1] = (byte)'$';
             f[2] = cmd;
             Array.Copy(Program.reverseBytes(BitConverter.GetBytes(offset), 0, 4), 0, f, 3, 4);

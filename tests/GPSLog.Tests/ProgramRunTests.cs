@@ -1,0 +1,89 @@
+// The built programs started as a person would, under Xvfb, with the stand-ins.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using NUnit.Framework;
+
+namespace GPSLog.Tests
+{
+    [TestFixture, NonParallelizable]
+    public class ProgramRunTests
+    {
+        Process program, tracker, service;
+
+        [TearDown]
+        public void Stop()
+        {
+            StandIns.Stop(program);
+            StandIns.Stop(tracker);
+            StandIns.Stop(service);
+            foreach (Process p in Process.GetProcessesByName("mono"))
+                try { if (File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("gpslogtest-")) p.Kill(); } catch (Exception) { }
+        }
+
+        [Test]
+        public void GPSLogOpensItsDatabaseOnlyWithOptionXml()
+        {
+            string dir = StandIns.NewFolder();
+            StandIns.CopyFiles(StandIns.GPSLogBin, dir);
+            File.Delete(Path.Combine(dir, "Option.xml"));
+            program = StandIns.StartProgram(dir, "GPSLog.exe");
+            Thread.Sleep(4000);
+            Assert.IsFalse(File.Exists(Path.Combine(dir, "gpslog.mdb")));
+            StandIns.Stop(program);
+
+            File.Copy(Path.Combine(StandIns.GPSLogBin, "Option.xml"), Path.Combine(dir, "Option.xml"));
+            program = StandIns.StartProgram(dir, "GPSLog.exe");
+            Assert.IsTrue(StandIns.WaitFor(() => File.Exists(Path.Combine(dir, "gpslog.mdb")), 20));
+        }
+
+        [Test]
+        public void GPSLogFindsTheTrackerAndItsMainWindowReadsTheSettings()
+        {
+            string dir = StandIns.NewFolder();
+            StandIns.CopyFiles(StandIns.GPSLogBin, dir);
+            File.WriteAllText(Path.Combine(dir, "Option.xml"), File.ReadAllText(Path.Combine(dir, "Option.xml"))
+                .Replace("<COMName>COM1", "<COMName>COM7").Replace("<AutoUpgrade>True", "<AutoUpgrade>False"));
+            tracker = StandIns.StartTracker(dir, "MVT800Jalneria");
+            program = StandIns.StartProgram(dir, "GPSLog.exe");
+            // The Jalneria block at 266 is read only by the MVT800 Jalneria window's settings sync.
+            Assert.IsTrue(StandIns.WaitFor(() => StandIns.OutputOf(tracker).Contains("command 3 offset 266 "), 40), StandIns.OutputOf(tracker));
+        }
+
+        string upgraderFolder(string version)
+        {
+            string dir = StandIns.NewFolder(), files = StandIns.NewFolder();
+            StandIns.CopyFiles(StandIns.UpgraderBin, dir);
+            File.Copy(Path.Combine(StandIns.GPSLogBin, "GPSLog.exe"), Path.Combine(dir, "GPSLog.exe"));
+            File.Copy(Path.Combine(StandIns.GPSLogBin, "GPSLog.exe"), Path.Combine(files, "GPSLog.exe"));
+            File.WriteAllText(Path.Combine(files, "notes.txt"), "new notes");
+            service = StandIns.StartUpdateService(files, "Version=" + version, "MainApplication=GPSLog.exe",
+                "File=GPSLog.exe|\\|false|false||1.0.0.0", "File=notes.txt|\\docs\\|false|false||1.0.0.0");
+            return dir;
+        }
+
+        [Test]
+        public void TheUpgraderDownloadsANewerVersionAndStartsTheProgram()
+        {
+            string dir = upgraderFolder("2.0.0.0");
+            program = StandIns.StartProgram(dir, "MMOnlineUpgrade.exe");
+            Assert.IsTrue(program.WaitForExit(40000), "the upgrader did not finish");
+            Assert.AreEqual("new notes", File.ReadAllText(Path.Combine(dir, "docs", "notes.txt")));
+            Assert.IsFalse(Directory.Exists(Path.Combine(dir, "temp")));
+            Assert.IsTrue(Array.Exists(Process.GetProcesses(), p =>
+            {
+                try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("GPSLog.exe"); } catch (Exception) { return false; }
+            }), "GPSLog was not started");
+        }
+
+        [Test]
+        public void TheUpgraderLeavesTheNewestVersionAlone()
+        {
+            string dir = upgraderFolder("1.0.0.0");
+            program = StandIns.StartProgram(dir, "MMOnlineUpgrade.exe");
+            Assert.IsTrue(program.WaitForExit(20000));
+            Assert.IsFalse(Directory.Exists(Path.Combine(dir, "docs")));
+        }
+    }
+}
