@@ -14,7 +14,8 @@ namespace GPSLog.Tests
         public void Start()
         {
             Program.g_intHttpPort = ClsGetUseablePort.GetFirstAvailablePort();
-            Program.StartMyHttpServer();
+            // The program's own listening loop, on a background thread so that the test run can end.
+            new Thread(Program.HttpServerListening) { IsBackground = true }.Start();
             StandIns.WaitFor(() => Program.g_HttpServerTcpListener != null, 5);
         }
 
