@@ -134,8 +134,9 @@ namespace GPSLog
 
                 // For the Zalrotro model this form hides itself and hands over to that model's
                 // main form. The form is created once and reused afterwards. autoCheckDevice runs
-                // only when an existing instance was hidden and is shown again.
-                if (Program.g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro)
+                // only when an existing instance was hidden and is shown again. That form, which
+                // derives from this one, keeps the device itself.
+                if (Program.g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro && !(this is FrmMainMVT800Zalrotro))
                 {
                     bool bol = false;
                     if (Program.g_frmMainMVT800Zalrotro == null)

@@ -112,7 +112,11 @@ namespace GPSLog.SerialPort
 
         public void addCommandToBuffer(uint offset, byte[] data, ushort len, EnumReadWrite readwrite, EnumCommandType cmdtype)
         {
-            lock (m_lock) m_commands.Add(new ClsMLGCommand(offset, data, len, readwrite, cmdtype));
+            lock (m_lock)
+            {
+                m_commands.Add(new ClsMLGCommand(offset, data, len, readwrite, cmdtype));
+                if (m_total > 0) m_total++;
+            }
         }
 
         public int getCommandListCount()
@@ -122,7 +126,7 @@ namespace GPSLog.SerialPort
 
         public void clearCommandList()
         {
-            lock (m_lock) { m_commands.Clear(); m_waiting = null; }
+            lock (m_lock) { m_commands.Clear(); m_waiting = null; m_total = 0; }
         }
 
         /// <summary>
