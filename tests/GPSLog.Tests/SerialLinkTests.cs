@@ -78,15 +78,16 @@ namespace GPSLog.Tests
             ManualResetEvent done = new ManualResetEvent(false);
             com.EvnWriteDataResponsed += ok => written = ok;
             com.EvnReadDataResponsed += (t, offset, data) => { type = t; read = data; };
-            com.EvnCommandStatus += (l, total) => { left.Add(l); if (l == 0) done.Set(); };
+            com.EvnCommandStatus += (l, total) => { left.Add(l); left.Add(total); if (l == 0) done.Set(); };
             com.addCommandToBuffer(186, new byte[] { (byte)'8', (byte)'6' }, 2, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            com.addCommandToBuffer(186, new byte[0], 8, EnumReadWrite.Read, EnumCommandType.READ_GTVT_MAIN_SETTINGS);
             com.sendCommandInBuffer();
+            // Queued while the write waits for its reply: the total counts it too.
+            com.addCommandToBuffer(186, new byte[0], 8, EnumReadWrite.Read, EnumCommandType.READ_GTVT_MAIN_SETTINGS);
             Assert.IsTrue(done.WaitOne(5000));
             Assert.IsTrue(written);
             Assert.AreEqual(EnumCommandType.READ_GTVT_MAIN_SETTINGS, type);
             CollectionAssert.AreEqual(new byte[] { 0x38, 0x36, 0, 0, 0, 0, 0, 0 }, read);
-            CollectionAssert.AreEqual(new[] { 1, 0 }, left);
+            CollectionAssert.AreEqual(new[] { 1, 2, 0, 2 }, left);
         }
 
         [Test]
