@@ -51,6 +51,26 @@ namespace GPSLog.Tests
             Assert.IsTrue(StandIns.WaitFor(() => StandIns.OutputOf(tracker).Contains("command 3 offset 266 "), 40), StandIns.OutputOf(tracker));
         }
 
+        [Test]
+        public void GPSLogAsksTheUpdateServiceAndOffersOnlyANewerVersion()
+        {
+            foreach (string version in new[] { "0.0.0.1", "9.0.0.0" })
+            {
+                Stop();
+                string dir = StandIns.NewFolder();
+                StandIns.CopyFiles(StandIns.GPSLogBin, dir);
+                File.WriteAllText(Path.Combine(dir, "Option.xml"), File.ReadAllText(Path.Combine(dir, "Option.xml")).Replace("<COMName>COM1", "<COMName>COM7"));
+                service = StandIns.StartUpdateService(StandIns.NewFolder(), "Version=" + version, "MainApplication=GPSLog.exe");
+                tracker = StandIns.StartTracker(dir, "MVT800Jalneria");
+                program = StandIns.StartProgram(dir, "GPSLog.exe");
+                Assert.IsTrue(StandIns.WaitFor(() => StandIns.OutputOf(service).Split('\n').Length > 2, 40), StandIns.OutputOf(service));
+                Thread.Sleep(3000);
+                // The offer is a Yes/No box titled with the program's name.
+                Process tree = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
+                Assert.AreEqual(version == "9.0.0.0", tree.StandardOutput.ReadToEnd().Contains("\" GPS Log\""), version);
+            }
+        }
+
         string upgraderFolder(string version)
         {
             string dir = StandIns.NewFolder(), files = StandIns.NewFolder();

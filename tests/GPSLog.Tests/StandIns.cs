@@ -44,13 +44,16 @@ namespace GPSLog.Tests
             psi.UseShellExecute = false;
             psi.WorkingDirectory = dir;
             psi.RedirectStandardOutput = true;
+            psi.RedirectStandardError = true;
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["MONO_PATH"] = dir;
             Process p = Process.Start(psi);
             StringBuilder output = new StringBuilder();
             Output[p] = output;
             p.OutputDataReceived += (o, e) => { lock (output) output.AppendLine(e.Data); };
+            p.ErrorDataReceived += (o, e) => { lock (output) output.AppendLine(e.Data); };
             p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
             return p;
         }
 
