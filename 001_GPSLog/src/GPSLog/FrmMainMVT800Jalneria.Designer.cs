@@ -1865,6 +1865,7 @@ namespace GPSLog
             this.grvMaxSpeed.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grvMaxSpeed.Size = new System.Drawing.Size(940, 46);
             this.grvMaxSpeed.TabIndex = 18;
+            this.grvMaxSpeed.DoubleClick += new System.EventHandler(this.grv_DoubleClick);
             // 
             // colMaxSpeedGPSTime
             // 
@@ -1974,6 +1975,7 @@ namespace GPSLog
             this.grvMaxHigh.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grvMaxHigh.Size = new System.Drawing.Size(940, 45);
             this.grvMaxHigh.TabIndex = 18;
+            this.grvMaxHigh.DoubleClick += new System.EventHandler(this.grv_DoubleClick);
             // 
             // colMaxHighGPSTime
             // 
@@ -2105,6 +2107,7 @@ namespace GPSLog
             this.grvDataInfo.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grvDataInfo.Size = new System.Drawing.Size(946, 548);
             this.grvDataInfo.TabIndex = 21;
+            this.grvDataInfo.DoubleClick += new System.EventHandler(this.grv_DoubleClick);
             // 
             // colGPSTime
             // 
