@@ -50,8 +50,9 @@ namespace GPSLog.Tests
             Process p = Process.Start(psi);
             StringBuilder output = new StringBuilder();
             Output[p] = output;
-            p.OutputDataReceived += (o, e) => { lock (output) output.AppendLine(e.Data); };
-            p.ErrorDataReceived += (o, e) => { lock (output) output.AppendLine(e.Data); };
+            DataReceivedEventHandler add = (o, e) => { lock (output) output.AppendLine(e.Data); };
+            p.OutputDataReceived += add;
+            p.ErrorDataReceived += add;
             p.BeginOutputReadLine();
             p.BeginErrorReadLine();
             return p;
