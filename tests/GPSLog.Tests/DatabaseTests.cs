@@ -25,7 +25,7 @@ namespace GPSLog.Tests
         public void Fill()
         {
             string dir = StandIns.NewFolder();
-            File.Copy(Path.Combine(StandIns.GPSLogBin, "gpslog.sql"), Path.Combine(dir, "gpslog.sql"));
+            StandIns.Copy(Path.Combine(StandIns.GPSLogBin, "gpslog.sql"), Path.Combine(dir, "gpslog.sql"));
             db = new ClsDB("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\gpslog.mdb");
             db.addLocationInfoRecords(new List<ClsLocationInfo> {
                 record("A", 10, EnumAlarm.IntervalReport), record("A", 5, EnumAlarm.OverSpeed),

@@ -33,7 +33,7 @@ namespace GPSLog.Tests
             Assert.IsFalse(File.Exists(Path.Combine(dir, "gpslog.mdb")));
             StandIns.Stop(program);
 
-            File.Copy(Path.Combine(StandIns.GPSLogBin, "Option.xml"), Path.Combine(dir, "Option.xml"));
+            StandIns.Copy(Path.Combine(StandIns.GPSLogBin, "Option.xml"), Path.Combine(dir, "Option.xml"));
             program = StandIns.StartProgram(dir, "GPSLog.exe");
             Assert.IsTrue(StandIns.WaitFor(() => File.Exists(Path.Combine(dir, "gpslog.mdb")), 20));
         }
@@ -75,8 +75,8 @@ namespace GPSLog.Tests
         {
             string dir = StandIns.NewFolder(), files = StandIns.NewFolder();
             StandIns.CopyFiles(StandIns.UpgraderBin, dir);
-            File.Copy(Path.Combine(StandIns.GPSLogBin, "GPSLog.exe"), Path.Combine(dir, "GPSLog.exe"));
-            File.Copy(Path.Combine(StandIns.GPSLogBin, "GPSLog.exe"), Path.Combine(files, "GPSLog.exe"));
+            StandIns.Copy(Path.Combine(StandIns.GPSLogBin, "GPSLog.exe"), Path.Combine(dir, "GPSLog.exe"));
+            StandIns.Copy(Path.Combine(StandIns.GPSLogBin, "GPSLog.exe"), Path.Combine(files, "GPSLog.exe"));
             File.WriteAllText(Path.Combine(files, "notes.txt"), "new notes");
             service = StandIns.StartUpdateService(files, "Version=" + version, "MainApplication=GPSLog.exe",
                 "File=GPSLog.exe|\\|false|false||1.0.0.0", "File=notes.txt|\\docs\\|false|false||1.0.0.0");

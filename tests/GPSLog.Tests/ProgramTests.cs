@@ -64,7 +64,7 @@ namespace GPSLog.Tests
         public void OptionFileGivesTheModuleSettings()
         {
             string file = Path.Combine(StandIns.NewFolder(), "Option.xml");
-            File.Copy(Path.Combine(StandIns.GPSLogBin, "Option.xml"), file);
+            StandIns.Copy(Path.Combine(StandIns.GPSLogBin, "Option.xml"), file);
             Program.g_Config = new System.Configuration.MyConfig.ClsConfig(file);
             Program.g_Config.Write("COMName", "COM7");
             Program.g_Config.Write("Skin", "3");

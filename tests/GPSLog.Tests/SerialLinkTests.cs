@@ -22,7 +22,7 @@ namespace GPSLog.Tests
         void connect(params string[] log)
         {
             dir = StandIns.NewFolder();
-            File.Copy(Path.Combine(StandIns.GPSLogBin, "gpslog.sql"), Path.Combine(dir, "gpslog.sql"));
+            StandIns.Copy(Path.Combine(StandIns.GPSLogBin, "gpslog.sql"), Path.Combine(dir, "gpslog.sql"));
             Program.g_DataBase = new ClsDB("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\gpslog.mdb");
             tracker = StandIns.StartTracker(dir, "MVT800Jalneria", log);
             Environment.CurrentDirectory = dir;

@@ -35,7 +35,13 @@ namespace GPSLog.Tests
         {
             foreach (string f in Directory.GetFiles(from))
                 if (Path.GetFileName(f) != "gpslog.mdb")
-                    File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
+                    Copy(f, Path.Combine(to, Path.GetFileName(f)));
+        }
+
+        // Not File.Copy: under Mono here its sendfile loop can spin forever when a signal cuts a call short.
+        public static void Copy(string from, string to)
+        {
+            File.WriteAllBytes(to, File.ReadAllBytes(from));
         }
 
         static Process start(string file, string args, string dir)
