@@ -42,6 +42,21 @@ namespace GPSLog.Tests
         }
 
         [Test]
+        public void DoubleClickedHistoryRowsOpenTheMap()
+        {
+            FrmMainMVT800Jalneria main = Program.g_frmMainMVT800Jalneria = new FrmMainMVT800Jalneria();
+            System.Windows.Forms.DataGridView grid = (System.Windows.Forms.DataGridView)main.Controls.Find("grvDataInfo", true)[0];
+            grid.Rows.Add("2026-12-24 10:00:00", "123456", "22.5", "114.1", "30", "20", "90", "", "", "1");
+            grid.Rows[0].Selected = true;
+            typeof(System.Windows.Forms.Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { System.EventArgs.Empty });
+            FrmHistoryMap map = (FrmHistoryMap)System.Array.Find(main.OwnedForms, f => f is FrmHistoryMap);
+            Assert.AreEqual(22.5, map.TrackerInfoAL[0].GpsInfo.Latitude);
+            StringAssert.Contains("22.500000,114.100000;", map.MapUrl);
+            map.Close();
+            main.Dispose();
+        }
+
+        [Test]
         public void AnUnknownPageIsNotFound()
         {
             WebException e = Assert.Throws<WebException>(() => get("/nothing"));
