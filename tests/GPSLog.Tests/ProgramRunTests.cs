@@ -10,7 +10,7 @@ namespace GPSLog.Tests
     [TestFixture, NonParallelizable]
     public class ProgramRunTests
     {
-        Process program, tracker, service;
+        Process program, tracker, service, restarted;
 
         [TearDown]
         public void Stop()
@@ -18,8 +18,7 @@ namespace GPSLog.Tests
             StandIns.Stop(program);
             StandIns.Stop(tracker);
             StandIns.Stop(service);
-            foreach (Process p in Process.GetProcessesByName("mono"))
-                try { if (File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("gpslogtest-")) p.Kill(); } catch (Exception) { }
+            StandIns.Stop(restarted);
         }
 
         [Test]
@@ -73,9 +72,9 @@ namespace GPSLog.Tests
 
         string upgraderFolder(string version)
         {
+            // The upgrader ships in GPSLog's folder, which GPSLog starts it from.
             string dir = StandIns.NewFolder(), files = StandIns.NewFolder();
-            StandIns.CopyFiles(StandIns.UpgraderBin, dir);
-            StandIns.Copy(Path.Combine(StandIns.GPSLogBin, "GPSLog.exe"), Path.Combine(dir, "GPSLog.exe"));
+            StandIns.CopyFiles(StandIns.GPSLogBin, dir);
             StandIns.Copy(Path.Combine(StandIns.GPSLogBin, "GPSLog.exe"), Path.Combine(files, "GPSLog.exe"));
             File.WriteAllText(Path.Combine(files, "notes.txt"), "new notes");
             service = StandIns.StartUpdateService(files, "Version=" + version, "MainApplication=GPSLog.exe",
@@ -91,10 +90,11 @@ namespace GPSLog.Tests
             Assert.IsTrue(program.WaitForExit(40000), "the upgrader did not finish");
             Assert.AreEqual("new notes", File.ReadAllText(Path.Combine(dir, "docs", "notes.txt")));
             Assert.IsFalse(Directory.Exists(Path.Combine(dir, "temp")));
-            Assert.IsTrue(Array.Exists(Process.GetProcesses(), p =>
+            restarted = Array.Find(Process.GetProcesses(), p =>
             {
-                try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("GPSLog.exe"); } catch (Exception) { return false; }
-            }), "GPSLog was not started");
+                try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(dir + "\\GPSLog.exe"); } catch (Exception) { return false; }
+            });
+            Assert.IsNotNull(restarted, "GPSLog was not started");
         }
 
         [Test]

@@ -14,7 +14,6 @@ namespace GPSLog.Tests
     {
         public static readonly string Root = findRoot();
         public static readonly string GPSLogBin = Path.Combine(Root, "001_GPSLog", "bin", "Debug", "net48");
-        public static readonly string UpgraderBin = Path.Combine(Root, "002_MSOnlineUpgrade", "bin", "Debug", "net48");
         public const string IMEI = "353451040000001";
 
         static string findRoot()
