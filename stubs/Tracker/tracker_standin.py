@@ -5,7 +5,8 @@ It opens a pseudo-terminal, links it under the port name the program opens (COM7
 folder: Mono opens a port name that is no device path as a file), and answers in the frames of
 ClsGPSLogCOM:  '$' '$' | command | offset (4) | data length (2) | data | CRC-16/CCITT (2) | CR LF.
 It answers the connection test and the device-info request with the device type it was started
-with, reads and writes an 8 KiB settings memory that it keeps between requests, serves the log
+with, reads and writes an 8 KiB settings memory that it keeps between requests (it starts with
+TRACKER_ID in the GPRS block, as BCD digits with trailing F nibbles at 0x53), serves the log
 records of a file in batches, and clears them on the clear-flash command (offset 0xC6).
 
 Usage: tracker_standin.py LINK DEVICETYPE [LOGFILE]
@@ -19,6 +20,7 @@ TYPES = {'MT90EN': 1, 'MT90CH': 2, 'T1': 3, 'T1RFID': 4, 'MVT600': 5, 'MVT600A1'
 TEST, DEVICE_INFO, READ, WRITE, COMMAND, READ_LOG, PAUSE, SWITCH, READ_OBD, READ_SPEEDLOG = range(1, 11)
 BATCH = 10
 IMEI = '353451040000001'
+TRACKER_ID = '13912345678'
 
 
 def crc16(data):
@@ -50,6 +52,7 @@ def main():
         with open(sys.argv[3]) as f:
             records = [record(l) for l in f if l.strip()]
     memory = bytearray(8192)
+    memory[0x53:0x5A] = bytes.fromhex(TRACKER_ID.ljust(14, 'F'))
     master, slave = os.openpty()
     tty.setraw(slave)
     if os.path.lexists(link):

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using DataStructure;
 using Galvovo.SerialPort;
 using GPSLog.DB;
@@ -110,12 +111,12 @@ namespace GPSLog.Tests
 
             List<ClsLocationInfo> records = Program.g_DataBase.getLocationInfoRecord(new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), 1, StandIns.IMEI, -1);
             Assert.AreEqual(3, records.Count);
-            Assert.AreEqual(new DateTime(2026, 12, 1, 8, 0, 0), records[0].GpsInfo.GPSTime);
-            Assert.AreEqual(-22.5, records[0].GpsInfo.Latitude, 1e-9);
-            Assert.AreEqual(-114.25, records[0].GpsInfo.Longitude, 1e-9);
-            Assert.AreEqual(EnumAlarm.OverSpeed, records[0].DeviceState.Alarm);
+            Assert.AreEqual(new DateTime(2026, 12, 1, 8, 0, 0), records[2].GpsInfo.GPSTime);
+            Assert.AreEqual(-22.5, records[2].GpsInfo.Latitude, 1e-9);
+            Assert.AreEqual(-114.25, records[2].GpsInfo.Longitude, 1e-9);
+            Assert.AreEqual(EnumAlarm.OverSpeed, records[2].DeviceState.Alarm);
             Assert.AreEqual(45.5, records[1].GpsInfo.Speed, 1e-9);
-            Assert.AreEqual(110250u, records[2].Odometers);
+            Assert.AreEqual(110250u, records[0].Odometers);
             CollectionAssert.AreEqual(new[] { StandIns.IMEI }, Program.g_DataBase.getAllIMEI());
 
             bool deleted = false;
@@ -126,6 +127,48 @@ namespace GPSLog.Tests
             Assert.IsTrue(answered.WaitOne(5000));
             Assert.IsTrue(deleted);
             Assert.AreEqual(0u, BitConverter.ToUInt32(Program.reverseBytes(deviceInfo(), 19, 4), 0));
+        }
+
+        static void pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        [Test]
+        public void OneClickOnTheReadButtonOfAFreshWindowStoresTheWholeLog()
+        {
+            string[] log = new string[15];
+            for (int i = 0; i < log.Length; i++)
+                log[i] = StandIns.Record("2026-12-01 09:" + i.ToString("00") + ":00", 22.5, 114, 10, 37, (uint)i);
+            connect(log);
+            com.sendTestDeviceCommand();
+            Assert.IsTrue(StandIns.WaitFor(() => com.DeviceConnected, 5));
+            // As the waiting window leaves it once it has found a Jalneria tracker; message boxes stay shut.
+            Program.g_ClsGPSLogCOM = com;
+            Program.g_devicetype = EnumDeviceTypeForMM.MVT800Jalneria;
+            Program.g_strLanguage = "";
+            Program.g_bolAutoUpgradeSoftware = false;
+            Program.g_bolHasModalForm = true;
+            FrmMainMVT800Jalneria main = Program.g_frmMainMVT800Jalneria = new FrmMainMVT800Jalneria { Connected = true };
+            try
+            {
+                main.Show();
+                Control trackerID = main.Controls.Find("txtTrackerID", true)[0];
+                pump(() => trackerID.Text != "" && com.getCommandListCount() == 0);
+                Assert.AreEqual("13912345678", trackerID.Text);
+                ((ToolStrip)main.Controls.Find("toolStrip1", true)[0]).Items["butReadData"].PerformClick();
+                ToolStripItem info = ((StatusStrip)main.Controls.Find("statusStrip1", true)[0]).Items["lblInfo"];
+                pump(() => info.Text == GPSLog.Resources.Message.ReadingDataComplete);
+                Assert.AreEqual(GPSLog.Resources.Message.ReadingDataComplete, info.Text);
+                Assert.AreEqual(15, Program.g_DataBase.getLocationInfoRecord(new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), 1, "13912345678", -1).Count);
+            }
+            finally
+            {
+                main.Dispose();
+                Program.g_frmMainMVT800Jalneria = null;
+                Program.g_bolHasModalForm = false;
+            }
         }
 
         [Test]

@@ -2207,6 +2207,7 @@ namespace GPSLog
             this.butReadData.Name = "butReadData";
             this.butReadData.Size = new System.Drawing.Size(23, 28);
             this.butReadData.Text = "Start Reading Data";
+            this.butReadData.ToolTipText = "Start Reading Data";
             this.butReadData.Click += new System.EventHandler(this.butReadData_Click);
             // 
             // proReadingData
@@ -2229,7 +2230,7 @@ namespace GPSLog
             this.cmbSearchIMEI.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbSearchIMEI.Name = "cmbSearchIMEI";
             this.cmbSearchIMEI.Size = new System.Drawing.Size(130, 31);
-            this.cmbSearchIMEI.Click += new System.EventHandler(this.cmbSearchIMEI_Click);
+            this.cmbSearchIMEI.DropDown += new System.EventHandler(this.cmbSearchIMEI_Click);
             // 
             // lblFrom
             // 
