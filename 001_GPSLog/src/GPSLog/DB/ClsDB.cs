@@ -68,14 +68,14 @@ namespace GPSLog.DB
         }
 
         /// <summary>
-        /// Records of one IMEI between two times. order 1 lists them oldest first, any other
-        /// value newest first; alarm -1 takes every record, any other value only that event code.
+        /// Records of one IMEI between two times. order 1 lists them newest first, any other
+        /// value oldest first; alarm -1 takes every record, any other value only that event code.
         /// </summary>
         public List<ClsLocationInfo> getLocationInfoRecord(DateTime from, DateTime to, int order, string imei, int alarm)
         {
             List<ClsLocationInfo> l = new List<ClsLocationInfo>();
             string sql = "SELECT IMEI, GPSTime, GPSValid, Latitude, Longitude, Speed, Altitude, Direction, Alarm, Odometers FROM GPSLog"
-                       + " WHERE IMEI = ? AND GPSTime >= ? AND GPSTime <= ? AND (? < 0 OR Alarm = ?) ORDER BY GPSTime" + (order == 1 ? "" : " DESC");
+                       + " WHERE IMEI = ? AND GPSTime >= ? AND GPSTime <= ? AND (? < 0 OR Alarm = ?) ORDER BY GPSTime" + (order == 1 ? " DESC" : "");
             using (DbConnection conn = open())
             using (DbDataReader r = command(conn, sql, imei, from, to, alarm, alarm).ExecuteReader())
                 while (r.Read())
