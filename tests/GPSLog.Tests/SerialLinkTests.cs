@@ -157,11 +157,17 @@ namespace GPSLog.Tests
                 Control trackerID = main.Controls.Find("txtTrackerID", true)[0];
                 pump(() => trackerID.Text != "" && com.getCommandListCount() == 0);
                 Assert.AreEqual("13912345678", trackerID.Text);
-                ((ToolStrip)main.Controls.Find("toolStrip1", true)[0]).Items["butReadData"].PerformClick();
+                ToolStrip bar = (ToolStrip)main.Controls.Find("toolStrip1", true)[0];
+                bar.Items["butReadData"].PerformClick();
                 ToolStripItem info = ((StatusStrip)main.Controls.Find("statusStrip1", true)[0]).Items["lblInfo"];
                 pump(() => info.Text == GPSLog.Resources.Message.ReadingDataComplete);
                 Assert.AreEqual(GPSLog.Resources.Message.ReadingDataComplete, info.Text);
                 Assert.AreEqual(15, Program.g_DataBase.getLocationInfoRecord(new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), 1, "13912345678", -1).Count);
+                // The IMEI box of the search offers the new tracker once it drops down.
+                ToolStripComboBox imei = (ToolStripComboBox)bar.Items["cmbSearchIMEI"];
+                imei.ComboBox.DroppedDown = true;
+                Assert.AreEqual(1, imei.Items.Count);
+                Assert.AreEqual("13912345678", imei.Items[0].ToString());
             }
             finally
             {
