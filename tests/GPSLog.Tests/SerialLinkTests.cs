@@ -129,10 +129,10 @@ namespace GPSLog.Tests
             Assert.AreEqual(0u, BitConverter.ToUInt32(Program.reverseBytes(deviceInfo(), 19, 4), 0));
         }
 
-        static void pump(Func<bool> done)
+        // Waits with the window's messages handled, as its replies come through Invoke.
+        static bool pump(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+            return StandIns.WaitFor(() => { Application.DoEvents(); return done(); }, 20);
         }
 
         [Test]
