@@ -129,6 +129,15 @@ namespace GPSLog.Tests
             Assert.AreEqual(0u, BitConverter.ToUInt32(Program.reverseBytes(deviceInfo(), 19, 4), 0));
         }
 
+        // A log of count records a minute apart from 08:00 on 2026-12-01, the odometer counting them.
+        static string[] minuteLog(int count)
+        {
+            string[] log = new string[count];
+            for (int i = 0; i < count; i++)
+                log[i] = StandIns.Record("2026-12-01 08:" + i.ToString("00") + ":00", 22.5, 114, 10, 37, (uint)i);
+            return log;
+        }
+
         // Waits with the window's messages handled, as its replies come through Invoke.
         static bool pump(Func<bool> done)
         {
@@ -138,10 +147,7 @@ namespace GPSLog.Tests
         [Test]
         public void OneClickOnTheReadButtonOfAFreshWindowStoresTheWholeLog()
         {
-            string[] log = new string[15];
-            for (int i = 0; i < log.Length; i++)
-                log[i] = StandIns.Record("2026-12-01 09:" + i.ToString("00") + ":00", 22.5, 114, 10, 37, (uint)i);
-            connect(log);
+            connect(minuteLog(15));
             com.sendTestDeviceCommand();
             Assert.IsTrue(StandIns.WaitFor(() => com.DeviceConnected, 5));
             // As the waiting window leaves it once it has found a Jalneria tracker; message boxes stay shut.
@@ -180,10 +186,7 @@ namespace GPSLog.Tests
         [Test]
         public void PauseStopsTheLogReadAfterTheBatchInFlight()
         {
-            string[] log = new string[25];
-            for (int i = 0; i < log.Length; i++)
-                log[i] = StandIns.Record("2026-12-01 08:" + i.ToString("00") + ":00", 22.5, 114, 10, 37, (uint)i);
-            connect(log);
+            connect(minuteLog(25));
             com.IMEI = StandIns.IMEI;
             bool completed = false;
             ManualResetEvent paused = new ManualResetEvent(false);
