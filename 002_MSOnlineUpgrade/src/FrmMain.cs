@@ -107,6 +107,7 @@ namespace MSOnlineUpgrade
                         
                         }
                     }
+                    conn.Close();
                 }
                 return true;
 
@@ -128,6 +129,7 @@ namespace MSOnlineUpgrade
                   runKey = runKey.OpenSubKey("Software\\Microsoft\\Jet\\4.0\\Engines\\Jet 4.0", true);
                   uint value = 0x7FFFFFFF;
                   runKey.SetValue("MaxLocksPerFile", value, RegistryValueKind.DWord);           
+                  runKey.Close();
               }
               catch (Exception e)
               {
@@ -150,6 +152,8 @@ namespace MSOnlineUpgrade
             processinfo.RedirectStandardOutput = true;
             setupprocess.StartInfo = processinfo;
             setupprocess.Start();
+            setupprocess.BeginOutputReadLine();
+            setupprocess.BeginErrorReadLine();
             setupprocess.WaitForExit();
 
         }
@@ -157,13 +161,15 @@ namespace MSOnlineUpgrade
         {
             System.Diagnostics.Process proregsvr32 = new System.Diagnostics.Process();
             System.Diagnostics.ProcessStartInfo processinfo = new System.Diagnostics.ProcessStartInfo("regsvr32.exe");
-            processinfo.Arguments = FileName + " /s";
+            processinfo.Arguments = "\"" + FileName + "\" /s";
             
             processinfo.UseShellExecute = false;
             processinfo.RedirectStandardError = true;
             processinfo.RedirectStandardOutput = true;
             proregsvr32.StartInfo = processinfo;
             proregsvr32.Start();
+            proregsvr32.BeginOutputReadLine();
+            proregsvr32.BeginErrorReadLine();
             proregsvr32.WaitForExit();
         }
         private delegate void DeleShowInfo(string s);
@@ -213,7 +219,8 @@ namespace MSOnlineUpgrade
                 catch (Exception e)
                 {
                     System.Diagnostics.Debug.WriteLine(e.Message);
-                    
+                    MessageBox.Show(MSUpgradeResources.UpgradeFailed, MSUpgradeResources.ProgramName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    return;
                 }
 
 
@@ -226,15 +233,15 @@ namespace MSOnlineUpgrade
             {
 
                 if (m_NeedRegist[i])
-                    RegisterCOMFile(Application.StartupPath + "\\" + m_FileName[i]);
+                    RegisterCOMFile(Application.StartupPath + m_FilePath[i] + m_FileName[i]);
             }
             for (int i = 0; i < m_Uri.Length; i++)
             {
 
                 if (m_NeedRun[i])
                 {
-                    lblInfo.Text = MSUpgradeResources.UpgradeComponent;
-                    SetupComponent(Application.StartupPath + "\\" + m_FileName[i], m_RunParam[i]);
+                    ShowInfo(MSUpgradeResources.UpgradeComponent);
+                    SetupComponent(Application.StartupPath + m_FilePath[i] + m_FileName[i], m_RunParam[i]);
                 }
             }
 
@@ -355,7 +362,7 @@ namespace MSOnlineUpgrade
                     fileRecive.Write(buffer, 0, strSize);
                     currentlength += strSize;
                     downloadsize += strSize;
-                    showProcess(Convert.ToInt32(currentlength * 100 / sourcefilelength), Convert.ToInt32(downloadsize * 100 / totalsize));
+                    showProcess(Convert.ToInt32(sourcefilelength > 0 ? Math.Min(currentlength * 100 / sourcefilelength, 100) : 0), Convert.ToInt32(totalsize > 0 ? Math.Min(downloadsize * 100 / totalsize, 100) : 0));
                 }
                 fileRecive.Close();
                 res.Close();
@@ -364,6 +371,7 @@ namespace MSOnlineUpgrade
             catch (System.IO.IOException ioe)
             {
                 System.Diagnostics.Debug.WriteLine(ioe.Message);
+                throw;
             }
             catch (System.Exception ex)
             {
@@ -404,7 +412,7 @@ namespace MSOnlineUpgrade
                     m_oldversion = Program.g_oldversion;
                 }
  
-                if (lastversion.CompareTo(m_oldversion) > 0)
+                if (new Version(lastversion).CompareTo(new Version(m_oldversion)) > 0)
                 {
                     int dotpos = appname.IndexOf(".exe");
                     if (dotpos != -1)

@@ -70,15 +70,19 @@ namespace GPSLog.Tests
             }
         }
 
-        string upgraderFolder(string version)
+        string upgraderFolder(string version, string main = "GPSLog.exe")
         {
             // The upgrader ships in GPSLog's folder, which GPSLog starts it from.
             string dir = StandIns.NewFolder(), files = StandIns.NewFolder();
             StandIns.CopyFiles(StandIns.GPSLogBin, dir);
             StandIns.Copy(Path.Combine(StandIns.GPSLogBin, "GPSLog.exe"), Path.Combine(files, "GPSLog.exe"));
             File.WriteAllText(Path.Combine(files, "notes.txt"), "new notes");
-            service = StandIns.StartUpdateService(files, "Version=" + version, "MainApplication=GPSLog.exe",
-                "File=GPSLog.exe|\\|false|false||1.0.0.0", "File=notes.txt|\\docs\\|false|false||1.0.0.0");
+            File.WriteAllText(Path.Combine(files, "empty.txt"), "");
+            // A small console program of Mono's, run from the sub-folder it is installed in.
+            StandIns.Copy(Path.Combine(Path.GetDirectoryName(typeof(object).Assembly.Location), "genxs.exe"), Path.Combine(files, "setup.exe"));
+            service = StandIns.StartUpdateService(files, "Version=" + version, "MainApplication=" + main,
+                "File=GPSLog.exe|\\|false|false||1.0.0.0", "File=notes.txt|\\docs\\|false|false||1.0.0.0",
+                "File=empty.txt|\\docs\\|false|false||1.0.0.0", "File=setup.exe|\\tools\\|false|true||1.0.0.0");
             return dir;
         }
 
@@ -89,6 +93,7 @@ namespace GPSLog.Tests
             program = StandIns.StartProgram(dir, "MMOnlineUpgrade.exe");
             Assert.IsTrue(program.WaitForExit(40000), "the upgrader did not finish");
             Assert.AreEqual("new notes", File.ReadAllText(Path.Combine(dir, "docs", "notes.txt")));
+            Assert.AreEqual(0, new FileInfo(Path.Combine(dir, "docs", "empty.txt")).Length);
             Assert.IsFalse(Directory.Exists(Path.Combine(dir, "temp")));
             restarted = Array.Find(Process.GetProcesses(), p =>
             {
@@ -100,10 +105,15 @@ namespace GPSLog.Tests
         [Test]
         public void TheUpgraderLeavesTheNewestVersionAlone()
         {
-            string dir = upgraderFolder("1.0.0.0");
-            program = StandIns.StartProgram(dir, "MMOnlineUpgrade.exe");
-            Assert.IsTrue(program.WaitForExit(20000));
-            Assert.IsFalse(Directory.Exists(Path.Combine(dir, "docs")));
+            // System.Memory.dll is at 4.6.31308.1, newer than 4.6.4000.0 part by part.
+            foreach (string[] offer in new[] { new[] { "1.0.0.0", "GPSLog.exe" }, new[] { "4.6.4000.0", "System.Memory.dll" } })
+            {
+                Stop();
+                string dir = upgraderFolder(offer[0], offer[1]);
+                program = StandIns.StartProgram(dir, "MMOnlineUpgrade.exe");
+                Assert.IsTrue(program.WaitForExit(20000), offer[1]);
+                Assert.IsFalse(Directory.Exists(Path.Combine(dir, "docs")), offer[1]);
+            }
         }
     }
 }
