@@ -144,25 +144,39 @@ namespace GPSLog.Tests
             return StandIns.WaitFor(() => { Application.DoEvents(); return done(); }, 20);
         }
 
-        [Test]
-        public void OneClickOnTheReadButtonOfAFreshWindowStoresTheWholeLog()
+        // A fresh Jalneria window connected to the stand-in, as the waiting window leaves it once it
+        // has found a Jalneria tracker, with its settings synced; message boxes stay shut.
+        FrmMainMVT800Jalneria openWindow(params string[] log)
         {
-            connect(minuteLog(15));
+            connect(log);
             com.sendTestDeviceCommand();
             Assert.IsTrue(StandIns.WaitFor(() => com.DeviceConnected, 5));
-            // As the waiting window leaves it once it has found a Jalneria tracker; message boxes stay shut.
             Program.g_ClsGPSLogCOM = com;
             Program.g_devicetype = EnumDeviceTypeForMM.MVT800Jalneria;
             Program.g_strLanguage = "";
             Program.g_bolAutoUpgradeSoftware = false;
             Program.g_bolHasModalForm = true;
             FrmMainMVT800Jalneria main = Program.g_frmMainMVT800Jalneria = new FrmMainMVT800Jalneria { Connected = true };
+            main.Show();
+            Control trackerID = main.Controls.Find("txtTrackerID", true)[0];
+            pump(() => trackerID.Text != "" && com.getCommandListCount() == 0);
+            Assert.AreEqual("13912345678", trackerID.Text);
+            return main;
+        }
+
+        void closeWindow(FrmMainMVT800Jalneria main)
+        {
+            main.Dispose();
+            Program.g_frmMainMVT800Jalneria = null;
+            Program.g_bolHasModalForm = false;
+        }
+
+        [Test]
+        public void OneClickOnTheReadButtonOfAFreshWindowStoresTheWholeLog()
+        {
+            FrmMainMVT800Jalneria main = openWindow(minuteLog(15));
             try
             {
-                main.Show();
-                Control trackerID = main.Controls.Find("txtTrackerID", true)[0];
-                pump(() => trackerID.Text != "" && com.getCommandListCount() == 0);
-                Assert.AreEqual("13912345678", trackerID.Text);
                 ToolStrip bar = (ToolStrip)main.Controls.Find("toolStrip1", true)[0];
                 bar.Items["butReadData"].PerformClick();
                 ToolStripItem info = ((StatusStrip)main.Controls.Find("statusStrip1", true)[0]).Items["lblInfo"];
@@ -177,9 +191,68 @@ namespace GPSLog.Tests
             }
             finally
             {
-                main.Dispose();
-                Program.g_frmMainMVT800Jalneria = null;
-                Program.g_bolHasModalForm = false;
+                closeWindow(main);
+            }
+        }
+
+        // Answers the next file dialog the window opens: cancels it when path is null, else types
+        // the path as its file name and confirms.
+        static void answerFileDialog(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = null;
+                foreach (Form f in Application.OpenForms) if (f.GetType().Name == "DialogForm") dialog = f;
+                if (dialog == null) return;
+                timer.Dispose();
+                if (path == null) { dialog.Close(); return; }
+                foreach (Control c in all(dialog))
+                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = path;
+                foreach (Control c in all(dialog))
+                    if (c is Button && (c.Text == "Save" || c.Text == "Open")) ((Button)c).PerformClick();
+            };
+            timer.Start();
+        }
+
+        static IEnumerable<Control> all(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in all(c)) yield return child;
+            }
+        }
+
+        [Test]
+        public void SettingsSavedToAFileLoadBackIntoTheWindow()
+        {
+            FrmMainMVT800Jalneria main = openWindow();
+            try
+            {
+                Button save = (Button)main.Controls.Find("btnSaveSettings", true)[0], load = (Button)main.Controls.Find("btnLoadSettings", true)[0];
+                Control country = main.Controls.Find("txtCountryCode", true)[0];
+                // Cancelling the save dialog writes nothing, not even under the suggested name.
+                answerFileDialog(null);
+                save.PerformClick();
+                CollectionAssert.IsEmpty(Directory.GetFiles(dir, "*.mms"));
+
+                string file = Path.Combine(dir, "saved.mms");
+                country.Text = "86";
+                answerFileDialog(file);
+                save.PerformClick();
+                Assert.IsTrue(File.Exists(file));
+                // A file saved before the GPS sleep mode was kept loads all the same.
+                File.WriteAllText(file, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file), "<GPSSleepMode>.*?</GPSSleepMode>", ""));
+                country.Text = "";
+                Program.g_DateLastMessageTime = DateTime.Now;
+                answerFileDialog(file);
+                load.PerformClick();
+                Assert.AreEqual("86", country.Text);
+            }
+            finally
+            {
+                closeWindow(main);
             }
         }
 

@@ -763,8 +763,7 @@ namespace GPSLog
             // The dialog asks before overwriting, and a confirmed file is deleted here; a failed
             // delete is only logged and writing goes ahead.
             sdlg.OverwritePrompt = true;
-            sdlg.ShowDialog();
-            if (sdlg.FileName != "")
+            if (sdlg.ShowDialog() == DialogResult.OK && sdlg.FileName != "")
             {
                 Program.g_bolHasModalForm = false;
 

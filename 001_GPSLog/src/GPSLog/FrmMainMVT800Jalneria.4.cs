@@ -50,7 +50,7 @@ namespace GPSLog
                 cmbBatteryLow.SelectedIndex = Convert.ToInt32(objConfig.Read("LowBattery", "0"));
                 txtCountryCode.Text = objConfig.Read("CountryCode", "");
                 txtListenIn.Text = objConfig.Read("ListenIn", "");
-                cmbGPSSleepMode.SelectedIndex = Convert.ToInt32(objConfig.Read("GPSSleepMode", ""));
+                cmbGPSSleepMode.SelectedIndex = Convert.ToInt32(objConfig.Read("GPSSleepMode", "0"));
                 numSpeedingAlarm.Value = Convert.ToInt32(objConfig.Read("Speeding", "0"));
                 numLogInterval.Value = Convert.ToInt32(objConfig.Read("LogInterval", "0"));
                 numCourse.Value = Convert.ToInt32(objConfig.Read("Course", "0"));
