@@ -38,6 +38,19 @@ namespace GPSLog.Tests
         }
 
         [Test]
+        public void GPSLogEndsOnceItHasToldThatItsDatabaseCannotBeOpened()
+        {
+            string dir = StandIns.NewFolder();
+            StandIns.CopyFiles(StandIns.GPSLogBin, dir);
+            // No gpslog.mdb and nothing to create it from.
+            File.Delete(Path.Combine(dir, "gpslog.sql"));
+            program = StandIns.StartProgram(dir, "GPSLog.exe");
+            Assert.IsTrue(StandIns.WaitFor(() => windows().Contains("\"OK\":"), 20), "no error box");
+            Process.Start("xdotool", "key Return").WaitForExit();
+            Assert.IsTrue(program.WaitForExit(10000), "GPSLog kept running");
+        }
+
+        [Test]
         public void GPSLogFindsTheTrackerAndItsMainWindowReadsTheSettings()
         {
             string dir = StandIns.NewFolder();
@@ -65,9 +78,14 @@ namespace GPSLog.Tests
                 Assert.IsTrue(StandIns.WaitFor(() => StandIns.OutputOf(service).Split('\n').Length > 2, 40), StandIns.OutputOf(service));
                 Thread.Sleep(3000);
                 // The offer is a Yes/No box titled with the program's name.
-                Process tree = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
-                Assert.AreEqual(version == "9.0.0.0", tree.StandardOutput.ReadToEnd().Contains("\" GPS Log\""), version);
+                Assert.AreEqual(version == "9.0.0.0", windows().Contains("\" GPS Log\""), version);
             }
+        }
+
+        static string windows()
+        {
+            Process tree = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
+            return tree.StandardOutput.ReadToEnd();
         }
 
         string upgraderFolder(string version, string main = "GPSLog.exe")

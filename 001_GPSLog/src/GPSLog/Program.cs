@@ -1564,13 +1564,14 @@ namespace GPSLog
         }
 
         /// <summary>
-        /// Runs the listener on its own thread with en-US formatting, so the blocking accept loop
-        /// does not hold up Main.
+        /// Runs the listener on its own background thread with en-US formatting, so the blocking
+        /// accept loop does not hold up Main nor keep the process alive once Main has returned.
         /// </summary>
         public static void StartMyHttpServer()
         {
             Thread listenThread = new Thread(new ThreadStart(HttpServerListening)); 
             listenThread.CurrentCulture = new CultureInfo("en-US");
+            listenThread.IsBackground = true;
             listenThread.Start();
         }
 
