@@ -92,6 +92,8 @@ namespace GPSLog
             // The top of the text sits at -ascent - 5, so its baseline falls about 5 pixels above
             // the translated origin (about y 40 on the panel).
             g.DrawString(status, f, brush, 0, -fascentPixel - 5);
+            f.Dispose();
+            g.Dispose();
 
         }
 
@@ -563,10 +565,10 @@ namespace GPSLog
                 // The pending command list is emptied before the settings are read again, so the
                 // re-read starts from an empty queue.
                 Program.g_ClsGPSLogCOM.clearCommandList();
-                Program.MessageBoxShow(Message.ClearDataSuccess,
+                Program.MessageBoxShow(success ? Message.ClearDataSuccess : Message.ClearDataFailed,
                                         Program.g_strTitleName,
                                         MessageBoxButtons.OK,
-                                        MessageBoxIcon.Information);
+                                        success ? MessageBoxIcon.Information : MessageBoxIcon.Error);
                 Program.readAllSettings();
             }
             else
@@ -582,7 +584,7 @@ namespace GPSLog
         {
 
             // Asks the update web service for its latest version and compares it with the running
-            // assembly's version using a plain string CompareTo.
+            // assembly's version part by part.
             UpgradeOnlineUpgrade aouppCoreUpdate = new UpgradeOnlineUpgrade();
             aouppCoreUpdate.StartUpgrade();
             try
@@ -591,7 +593,7 @@ namespace GPSLog
                 MMUpgradeService.Service1 s = new MMUpgradeService.Service1();
                 string strOnlineVersion = s.GetLastSoftwareVersion();
 
-                if (strOnlineVersion.CompareTo(CurrentVersion) > 0)
+                if (new Version(strOnlineVersion).CompareTo(new Version(CurrentVersion)) > 0)
                 {
                     // The upgrader starts only if the user answers Yes and MMOnlineUpgrade.exe
                     // exists in the startup folder. Otherwise nothing happens.
@@ -878,7 +880,8 @@ namespace GPSLog
                 // Queues a command with no data at address 196 and flushes the queue straight
                 // away, unlike most settings writes.
                 checkAndSendCommand(196, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.WRITE_SETTINGS);
-                Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+                if (Program.g_ClsGPSLogCOM != null)
+                    Program.g_ClsGPSLogCOM.sendCommandInBuffer();
             }
         }
 

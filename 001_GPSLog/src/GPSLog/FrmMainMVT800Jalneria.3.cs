@@ -177,12 +177,15 @@ namespace GPSLog
             for (int i = 1; i > 0; i--)	//画阴影
             {
 
-                pro_graphics.DrawString(str, font, new System.Drawing.SolidBrush(System.Drawing.Color.White), x - i, y + i);
+                using (System.Drawing.SolidBrush shadow = new System.Drawing.SolidBrush(System.Drawing.Color.White))
+                    pro_graphics.DrawString(str, font, shadow, x - i, y + i);
             }
 
             pro_graphics.DrawString(str, font, _brush, x, y);
             
             pro_graphics.Flush();
+            font.Dispose();
+            pro_graphics.Dispose();
             
         }
 

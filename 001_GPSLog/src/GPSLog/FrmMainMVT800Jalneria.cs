@@ -390,7 +390,10 @@ namespace GPSLog
                         }
                     }
                     // The stored list is updated after the port-name check above, because the
-                    // search for the removed port needs the old list.
+                    // search for the removed port needs the old list; the probe index follows its
+                    // port into the new list.
+                    if (Program.g_intTestingIndex < Program.g_strAllCOMNames.Length)
+                        Program.g_intTestingIndex = Math.Max(0, Array.IndexOf(tempPorts, Program.g_strAllCOMNames[Program.g_intTestingIndex]));
                     Program.g_strAllCOMNames = tempPorts;
                     iniCOMlist();
                 }

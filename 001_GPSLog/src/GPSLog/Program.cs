@@ -830,47 +830,45 @@ namespace GPSLog
                             //放弃
                             if (g_frmWaiting.Visible)
                                 g_frmWaiting.TestDeviceConnectCallback(false, false);
-                            else if (g_frmMainMT90 != null)
+                            else if (g_frmMainMT90 != null && g_frmMainMT90.Visible)
                             {
-                                // On failure the waiting form is told first. Otherwise the branch
-                                // is picked by the first form reference that is non-null, not by
-                                // visibility: if that form is hidden, nobody is notified and later
-                                // forms are not tried.
+                                // On failure the waiting form is told first. Otherwise the first
+                                // visible family form is told.
                                 if (g_frmMainMT90.Visible)
                                     g_frmMainMT90.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainT1 != null)
+                            else if (g_frmMainT1 != null && g_frmMainT1.Visible)
                             {
                                 if (g_frmMainT1.Visible)
                                     g_frmMainT1.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainMVT800Zalrotro != null)
+                            else if (g_frmMainMVT800Zalrotro != null && g_frmMainMVT800Zalrotro.Visible)
                             {
                                 if (g_frmMainMVT800Zalrotro.Visible)
                                     g_frmMainMVT800Zalrotro.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainOBD != null)
+                            else if (g_frmMainOBD != null && g_frmMainOBD.Visible)
                             {
                                 if (g_frmMainOBD.Visible)
                                     g_frmMainOBD.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainT1YueNan != null)
+                            else if (g_frmMainT1YueNan != null && g_frmMainT1YueNan.Visible)
                             {
                                 if (g_frmMainT1YueNan.Visible)
                                     g_frmMainT1YueNan.TestDeviceConnectCallback(false, false);
                             }
 
-                            else if (g_frmMainMVT800Jalneria != null)
+                            else if (g_frmMainMVT800Jalneria != null && g_frmMainMVT800Jalneria.Visible)
                             {
                                 if (g_frmMainMVT800Jalneria.Visible)
                                     g_frmMainMVT800Jalneria.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainTC68S != null)
+                            else if (g_frmMainTC68S != null && g_frmMainTC68S.Visible)
                             {
                                 if (g_frmMainTC68S.Visible)
                                     g_frmMainTC68S.TestDeviceConnectCallback(false, false);
                             }
-                            else if (g_frmMainT311 != null)
+                            else if (g_frmMainT311 != null && g_frmMainT311.Visible)
                             {
                                 if (g_frmMainT311.Visible)
                                     g_frmMainT311.TestDeviceConnectCallback(false, false);

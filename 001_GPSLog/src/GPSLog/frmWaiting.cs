@@ -202,7 +202,9 @@ namespace GPSLog
                         }
                         #endregion
                         // The saved list is replaced only after the comparison, which needs the
-                        // old names.
+                        // old names; the probe index follows its port into the new list.
+                        if (Program.g_intTestingIndex < Program.g_strAllCOMNames.Length)
+                            Program.g_intTestingIndex = Math.Max(0, Array.IndexOf(vdevices, Program.g_strAllCOMNames[Program.g_intTestingIndex]));
                         Program.g_strAllCOMNames = vdevices;
                         break;
 
@@ -275,6 +277,9 @@ namespace GPSLog
             // The info line uses the small font and is indented 40 px, 25 px below the title line
             // (-offset + 20 against -offset - 5).
             g.DrawString(strInfo, fontinfo, flickertext, (float)40, -offset + 20);
+            font.Dispose();
+            fontinfo.Dispose();
+            g.Dispose();
         }
 
         private void showInfoInStatus(string str)
@@ -358,6 +363,8 @@ namespace GPSLog
                 #region show Yuenan
                 if (Program.g_frmMainT1YueNan == null)
                     Program.g_frmMainT1YueNan = new FrmMainT1YueNan();
+                else
+                    isLoaded = true;
                 this.Hide();
 
                 if (!Program.g_frmMainT1YueNan.Visible)

@@ -72,6 +72,7 @@ namespace System.Configuration.MyConfig
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                doc.LoadXml("<?xml version=\"1.0\" encoding=\"gb2312\"?><Settings></Settings>");
             }
         }
 
@@ -263,9 +264,7 @@ namespace System.Configuration.MyConfig
 
         public XmlNodeList NodeRead()
         {
-            // Index 1 relies on the XML declaration being node 0 and the root element being node
-            // 1, as in the seeded document.
-            XmlNode root = doc.ChildNodes[1];
+            XmlNode root = doc.DocumentElement;
             XmlNodeList children = root.ChildNodes;
             return children;
         }
