@@ -13,7 +13,7 @@ namespace MSOnlineUpgrade
     public partial class FrmMain : Form
     {
         private string[] m_FileName;
-        private string[] m_FileNameExp;
+        private string[] m_TempFileName;
         private string[] m_Uri;
         private bool[] m_NeedRegist;
         private bool[] m_NeedRun;
@@ -99,7 +99,7 @@ namespace MSOnlineUpgrade
                         cmd.CommandText = sqlupdatestr[i];
                         try
                         {
-                            int n = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                         }
                         catch (Exception e)
                         {
@@ -125,8 +125,7 @@ namespace MSOnlineUpgrade
               RegistryKey runKey = null;
               try
               {
-                  runKey = Registry.LocalMachine;
-                  runKey = runKey.OpenSubKey("Software\\Microsoft\\Jet\\4.0\\Engines\\Jet 4.0", true);
+                  runKey = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Jet\\4.0\\Engines\\Jet 4.0", true);
                   uint value = 0x7FFFFFFF;
                   runKey.SetValue("MaxLocksPerFile", value, RegistryValueKind.DWord);           
                   runKey.Close();
@@ -191,11 +190,11 @@ namespace MSOnlineUpgrade
 
             try
             {
-                m_FileNameExp = new string[m_Uri.Length];
+                m_TempFileName = new string[m_Uri.Length];
                 for (int i = 0; i < m_Uri.Length; i++)
                 {
-                    m_FileNameExp[i] = m_FileName[i];
-                    Download(m_Uri[i], m_FileName[i], out m_FileNameExp[i]);
+                    m_TempFileName[i] = m_FileName[i];
+                    Download(m_Uri[i], m_FileName[i], out m_TempFileName[i]);
                 }
             }
             catch
@@ -214,7 +213,7 @@ namespace MSOnlineUpgrade
                     Directory.CreateDirectory(filepath);
                 try
                 {
-                    File.Copy(Application.StartupPath + "\\temp\\" + m_FileNameExp[i], Application.StartupPath + m_FilePath[i] + m_FileName[i], true);
+                    File.Copy(Application.StartupPath + "\\temp\\" + m_TempFileName[i], Application.StartupPath + m_FilePath[i] + m_FileName[i], true);
                 }
                 catch (Exception e)
                 {
@@ -285,21 +284,20 @@ namespace MSOnlineUpgrade
         }
         private long GetTotalSize()
         {
-            long reslut = 0;
+            long result = 0;
             for (int i = 0; i < m_Uri.Length; i++)
             {
 
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://" + m_Uri[i]);
                 WebResponse res = req.GetResponse();
 
-                long sourcefilelength = Convert.ToInt64(res.ContentLength);
-                reslut += sourcefilelength;
+                result += res.ContentLength;
                 res.Close();
             }
-            return reslut;
+            return result;
         }
-        private delegate void DeleShowProcess(int c,int t);
-        private void showProcess(int current,int total)
+        private delegate void DeleShowProgress(int c,int t);
+        private void showProgress(int current,int total)
         {
             if (proCurrentProcess.InvokeRequired == false)
             {
@@ -308,7 +306,7 @@ namespace MSOnlineUpgrade
             }
             else
             {
-                DeleShowProcess thisDelegate = new DeleShowProcess(this.showProcess);
+                DeleShowProgress thisDelegate = new DeleShowProgress(this.showProgress);
                 this.Invoke(thisDelegate, new Object[] { current, total });
             }
         }
@@ -316,10 +314,10 @@ namespace MSOnlineUpgrade
         {
             if (File.Exists(Application.StartupPath + "\\temp\\" + FileName))
             {
-                string AddName, Extend;
-                AddName = Path.GetFileNameWithoutExtension(FileName);
-                Extend = Path.GetExtension(FileName);
-                FileName = AddName + "_2" + Extend;
+                string BaseName, Extension;
+                BaseName = Path.GetFileNameWithoutExtension(FileName);
+                Extension = Path.GetExtension(FileName);
+                FileName = BaseName + "_2" + Extension;
                 if (File.Exists(Application.StartupPath + "\\temp\\" + FileName))
                 {
                     return getUseableName(FileName);
@@ -330,41 +328,40 @@ namespace MSOnlineUpgrade
             else
                 return FileName;
         }
-        private void Download(string Uri, string FileName,out string FileNameExp)
+        private void Download(string Uri, string FileName,out string TempFileName)
         {
-            long DownloadTemp = 0;
-            FileNameExp = FileName;
+            long DownloadSizeBefore = 0;
+            TempFileName = FileName;
             
 
             try
             {
                 ShowInfo(MSUpgradeResources.Downloading + " " + FileName + " " + MSUpgradeResources.Now + "...");
-                showProcess(0, proTotalProcess.Value);
+                showProgress(0, proTotalProcess.Value);
                 if (File.Exists(Application.StartupPath + "\\temp\\" + FileName))
                 {
                     FileName = getUseableName(FileName);
-                    FileNameExp = FileName;
+                    TempFileName = FileName;
                 }
-                FileStream fileRecive = new FileStream(Application.StartupPath + "\\temp\\" + FileName, FileMode.Create);
+                FileStream fileReceive = new FileStream(Application.StartupPath + "\\temp\\" + FileName, FileMode.Create);
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://" + Uri);
                 HttpWebResponse res = (HttpWebResponse)req.GetResponse();
                 long sourcefilelength = res.ContentLength;
                
-                Stream str = res.GetResponseStream();
+                Stream stream = res.GetResponseStream();
                 long currentlength = 0;
-                DownloadTemp = downloadsize;
-                int strSize = 1024;
-                while (strSize > 0)
+                DownloadSizeBefore = downloadsize;
+                int readSize = 1024;
+                while (readSize > 0)
                 {
-                    byte[] buffer ;
-                    buffer = new byte[1024];
-                    strSize = str.Read(buffer, 0, 1024);
-                    fileRecive.Write(buffer, 0, strSize);
-                    currentlength += strSize;
-                    downloadsize += strSize;
-                    showProcess(Convert.ToInt32(sourcefilelength > 0 ? Math.Min(currentlength * 100 / sourcefilelength, 100) : 0), Convert.ToInt32(totalsize > 0 ? Math.Min(downloadsize * 100 / totalsize, 100) : 0));
+                    byte[] buffer = new byte[1024];
+                    readSize = stream.Read(buffer, 0, buffer.Length);
+                    fileReceive.Write(buffer, 0, readSize);
+                    currentlength += readSize;
+                    downloadsize += readSize;
+                    showProgress(Convert.ToInt32(sourcefilelength > 0 ? Math.Min(currentlength * 100 / sourcefilelength, 100) : 0), Convert.ToInt32(totalsize > 0 ? Math.Min(downloadsize * 100 / totalsize, 100) : 0));
                 }
-                fileRecive.Close();
+                fileReceive.Close();
                 res.Close();
 
             }
@@ -380,8 +377,8 @@ namespace MSOnlineUpgrade
                     Process.GetCurrentProcess().Kill();
                 else if (dr == DialogResult.Retry)
                 {
-                    downloadsize = DownloadTemp;
-                    Download(Uri, FileName, out FileNameExp);
+                    downloadsize = DownloadSizeBefore;
+                    Download(Uri, FileName, out TempFileName);
 
                 }
                 else if (dr == DialogResult.Ignore)
