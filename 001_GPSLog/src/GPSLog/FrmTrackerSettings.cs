@@ -11,7 +11,7 @@ namespace GPSLog
     using System.Windows.Forms;
     using System.Xml.XPath;
 
-    public class Form1 : System.Windows.Forms.Form
+    public class FrmTrackerSettings : System.Windows.Forms.Form
     {
         private System.Windows.Forms.GroupBox gboxUpdate;
         private System.Windows.Forms.Label lblUpdateInfo;
@@ -68,7 +68,7 @@ namespace GPSLog
         private System.Windows.Forms.TextBox txtTrackerName;
         private System.ComponentModel.IContainer components = null;
 
-        public Form1()
+        public FrmTrackerSettings()
         {
             this.InitializeComponent();
         }
@@ -642,7 +642,7 @@ namespace GPSLog
             this.txtTrackerName.Size = new System.Drawing.Size(189, 21);
             this.txtTrackerName.TabIndex = 0;
             // 
-            // Form1
+            // FrmTrackerSettings
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -655,7 +655,7 @@ namespace GPSLog
             this.Controls.Add(this.gboxPower);
             this.Controls.Add(this.gboxLEDBuzzer);
             this.Controls.Add(this.gboxTracker);
-            this.Name = "Form1";
+            this.Name = "FrmTrackerSettings";
             this.Text = "Form1";
             this.gboxUpdate.ResumeLayout(false);
             this.gboxUpdate.PerformLayout();

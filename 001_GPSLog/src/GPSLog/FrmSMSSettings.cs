@@ -18,14 +18,14 @@ namespace GPSLog
     /// Holds no state beyond its controls; every field below is private and created by
     /// InitializeComponent.
     /// </summary>
-    public class Form2 : Form
+    public class FrmSMSSettings : Form
     {
         /// <summary>
         /// Designer container for non-visual components; it is disposed only when not null.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        public Form2()
+        public FrmSMSSettings()
         {
             // Must run first, since every control field is null until this call creates it.
             InitializeComponent();
@@ -1643,7 +1643,7 @@ namespace GPSLog
             this.lblSMSPassword.TabIndex = 0;
             this.lblSMSPassword.Text = "SMS Password";
             // 
-            // Form2
+            // FrmSMSSettings
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -1652,7 +1652,7 @@ namespace GPSLog
             this.Controls.Add(this.gboxMonitor);
             this.Controls.Add(this.gboxAuth);
             this.Controls.Add(this.gboxSMSSettings);
-            this.Name = "Form2";
+            this.Name = "FrmSMSSettings";
             this.Text = "Form2";
             this.gBoxSMSTrack.ResumeLayout(false);
             this.gBoxSMSTrack.PerformLayout();
