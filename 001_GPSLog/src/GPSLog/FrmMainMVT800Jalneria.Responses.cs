@@ -709,7 +709,7 @@ namespace GPSLog
             Array.Copy(authByte, 0, data, 16, authByte.Length);
             // Each slot is 32 bytes from address 384. For example, index 2 writes at 384 + 64 =
             // 448.
-            checkAndSendCommand((UInt16)(384 + offsetDelta), data, sendbytelength, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+            checkAndSendCommand((UInt16)(EnumOffset.OFFSET_AUTH + offsetDelta), data, sendbytelength, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
         }
 
         private void checkAndSendGeofence(DataStructure.ClsGeoFence geofence,int index)
@@ -731,7 +731,7 @@ namespace GPSLog
 
 
             // Each geofence slot is 16 bytes from address 256. For example, index 3 writes at 304.
-            checkAndSendCommand((UInt16)(256 + 16 * index), senddata, (UInt16)senddata.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+            checkAndSendCommand((UInt16)(EnumOffset.OFFSET_GEOFENCE + 16 * index), senddata, (UInt16)senddata.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
         }
 
         private void gboxSMSSettings_Enter(object sender, EventArgs e)

@@ -894,9 +894,9 @@ namespace GPSLog
 
                 // These three blocks are read for every device type: 128 bytes at 640, 36 at 768
                 // and 10 at 816.
-                g_ClsGPSLogCOM.addCommandToBuffer(640, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_ALL_MAIN_SETTINGS);
-                g_ClsGPSLogCOM.addCommandToBuffer(768, new byte[] { }, 36, EnumReadWrite.Read, EnumCommandType.READ_ALL_SMS_SETTINGS);
-                g_ClsGPSLogCOM.addCommandToBuffer(816, new byte[] { }, 10, EnumReadWrite.Read, EnumCommandType.READ_GPRS_AUTH_SETTINGS);
+                g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_MAIN, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_ALL_MAIN_SETTINGS);
+                g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_SMS, new byte[] { }, 36, EnumReadWrite.Read, EnumCommandType.READ_ALL_SMS_SETTINGS);
+                g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_GPRS_AUTH, new byte[] { }, 10, EnumReadWrite.Read, EnumCommandType.READ_GPRS_AUTH_SETTINGS);
                 // The photo authorisation and the single ignition-check byte are read only for the
                 // T1, MVT600, YueNan and Zalrotro families.
                 if (g_devicetype == EnumDeviceTypeForMM.T1 ||
@@ -907,18 +907,18 @@ namespace GPSLog
                     g_devicetype == EnumDeviceTypeForMM.T1YUENAN ||
                     g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro)
                 {
-                    g_ClsGPSLogCOM.addCommandToBuffer(1872, new byte[] { }, 10, EnumReadWrite.Read, EnumCommandType.READ_PHOTO_AUTH_SETTINGS);
-                    g_ClsGPSLogCOM.addCommandToBuffer(696, new byte[] { }, 1, EnumReadWrite.Read, EnumCommandType.READ_IGNITION_CHECK);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_PHOTO_AUTH, new byte[] { }, 10, EnumReadWrite.Read, EnumCommandType.READ_PHOTO_AUTH_SETTINGS);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_IGNITION_CHECK, new byte[] { }, 1, EnumReadWrite.Read, EnumCommandType.READ_IGNITION_CHECK);
                 }
                 // Also read for every type: 255 bytes from offset 0 and 128 geofence bytes from
                 // 256, which ends at 383.
-                g_ClsGPSLogCOM.addCommandToBuffer(0, new byte[] { }, 255, EnumReadWrite.Read, EnumCommandType.READ_ALL_GPRS_SETTINGS);
-                g_ClsGPSLogCOM.addCommandToBuffer(256, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_ALL_GEOFENCE_SETTINGS);
+                g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_GPRS, new byte[] { }, 255, EnumReadWrite.Read, EnumCommandType.READ_ALL_GPRS_SETTINGS);
+                g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_GEOFENCE, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_ALL_GEOFENCE_SETTINGS);
 
                 // Both of these blocks are read for every type and sit back to back: 384 + 128 =
                 // 512.
-                g_ClsGPSLogCOM.addCommandToBuffer(384, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_SMS_AUTH_SETTINGS);
-                g_ClsGPSLogCOM.addCommandToBuffer(512, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_SMS_LISTENING_PHONE_SETTINGS);
+                g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_AUTH, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_SMS_AUTH_SETTINGS);
+                g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_LISTENING_PHONE_PART, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_SMS_LISTENING_PHONE_SETTINGS);
 
                 // The English variants read three ASCII string blocks that follow one another: 832
                 // + 192 = 1024, 1024 + 256 = 1280, ending at 1536. The Chinese variants instead
@@ -935,17 +935,17 @@ namespace GPSLog
                     g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro ||
                     g_devicetype == EnumDeviceTypeForMM.TC68SEN)
                 {
-                    g_ClsGPSLogCOM.addCommandToBuffer(832, new byte[] { }, 192, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART1);
-                    g_ClsGPSLogCOM.addCommandToBuffer(1024, new byte[] { }, 256, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART2);
-                    g_ClsGPSLogCOM.addCommandToBuffer(1280, new byte[] { }, 256, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART3);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSSTRING_PART1, new byte[] { }, 192, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART1);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSSTRING_PART2, new byte[] { }, 256, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART2);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSSTRING_PART3, new byte[] { }, 256, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART3);
                 }
                 else if (g_devicetype == EnumDeviceTypeForMM.MT90CH ||
                          g_devicetype == EnumDeviceTypeForMM.TC68CH ||
                          g_devicetype == EnumDeviceTypeForMM.TC68SCN)
                 {
-                    g_ClsGPSLogCOM.addCommandToBuffer(1888, new byte[] { }, 160, EnumReadWrite.Read, EnumCommandType.READ_UNICODE_STRING_SETTINGS_PART1);
-                    g_ClsGPSLogCOM.addCommandToBuffer(2048, new byte[] { }, 256, EnumReadWrite.Read, EnumCommandType.READ_UNICODE_STRING_SETTINGS_PART2);
-                    g_ClsGPSLogCOM.addCommandToBuffer(2304, new byte[] { }, 256, EnumReadWrite.Read, EnumCommandType.READ_UNICODE_STRING_SETTINGS_PART3);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSUNICODESTRING_PART1, new byte[] { }, 160, EnumReadWrite.Read, EnumCommandType.READ_UNICODE_STRING_SETTINGS_PART1);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSUNICODESTRING_PART2, new byte[] { }, 256, EnumReadWrite.Read, EnumCommandType.READ_UNICODE_STRING_SETTINGS_PART2);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSUNICODESTRING_PART3, new byte[] { }, 256, EnumReadWrite.Read, EnumCommandType.READ_UNICODE_STRING_SETTINGS_PART3);
                 }
 
                 if (g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro ||
@@ -958,18 +958,18 @@ namespace GPSLog
                 {
                     // The fourth string block sits at 1680 for these types. TC68SCN reads the same
                     // offset as 144 bytes of Unicode instead of 128.
-                    g_ClsGPSLogCOM.addCommandToBuffer(1680, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART4);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSSTRING_PART4, new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART4);
                 }
 
                 if(g_devicetype == EnumDeviceTypeForMM.TC68SCN)
-                    g_ClsGPSLogCOM.addCommandToBuffer(1680, new byte[] { }, 144, EnumReadWrite.Read, EnumCommandType.READ_UNICODE_STRING_SETTINGS_PART4);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSSTRING_PART4, new byte[] { }, 144, EnumReadWrite.Read, EnumCommandType.READ_UNICODE_STRING_SETTINGS_PART4);
 
 
                 if (g_devicetype == EnumDeviceTypeForMM.MT90CH ||
                     g_devicetype == EnumDeviceTypeForMM.MT90EN)
                 {
                     // One extra byte at 697, for the MT90 variants only.
-                    g_ClsGPSLogCOM.addCommandToBuffer(697, new byte[] { }, 1, EnumReadWrite.Read, EnumCommandType.READ_GPRS_PACKAGE);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_PACKAGE, new byte[] { }, 1, EnumReadWrite.Read, EnumCommandType.READ_GPRS_PACKAGE);
                 }
 
                 if (g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro)
@@ -977,7 +977,7 @@ namespace GPSLog
                     // The input trigger model is at 729 on the Zalrotro but at 157 on the Jalneria.
                     // Both use the same command type, so the form tells them apart only by which
                     // form is visible.
-                    g_ClsGPSLogCOM.addCommandToBuffer(729, new byte[] { }, 1, EnumReadWrite.Read, EnumCommandType.READ_INPUT_TRIGGER_MODEL);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_INPUTRIGGERMODEL, new byte[] { }, 1, EnumReadWrite.Read, EnumCommandType.READ_INPUT_TRIGGER_MODEL);
                 }
 
                 if (g_devicetype == EnumDeviceTypeForMM.MVT800Jalneria)
@@ -986,13 +986,13 @@ namespace GPSLog
                 }
 
                 // The 32-byte tracker name at 2825 is read for every type.
-                g_ClsGPSLogCOM.addCommandToBuffer(2825, new byte[] { }, 32, EnumReadWrite.Read, EnumCommandType.READ_EXT_TRACKER_NAME);
+                g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_TRACKERNAME, new byte[] { }, 32, EnumReadWrite.Read, EnumCommandType.READ_EXT_TRACKER_NAME);
 
                 if (g_devicetype == EnumDeviceTypeForMM.MT90EN ||
                     g_devicetype == EnumDeviceTypeForMM.MT90CH)
                 {
                     // Three bytes at 701, for the MT90 variants only.
-                    g_ClsGPSLogCOM.addCommandToBuffer(701, new byte[] { }, 3, EnumReadWrite.Read, EnumCommandType.READ_EXT_SETTINGS);
+                    g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_EXT_SETTINGS, new byte[] { }, 3, EnumReadWrite.Read, EnumCommandType.READ_EXT_SETTINGS);
                 }
 
 
@@ -1002,16 +1002,16 @@ namespace GPSLog
                         g_devicetype == EnumDeviceTypeForMM.TC68CH)
                     {
                         //读取OBD VIN
-                        g_ClsGPSLogCOM.addCommandToBuffer(4096,  new byte[] { }, 32,  EnumReadWrite.Read, EnumCommandType.READ_OBD_VIN); 
+                        g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD,  new byte[] { }, 32,  EnumReadWrite.Read, EnumCommandType.READ_OBD_VIN); 
 
                         //读取OBD GPRS认证
-                        g_ClsGPSLogCOM.addCommandToBuffer(4128,  new byte[] { }, 16,  EnumReadWrite.Read, EnumCommandType.READ_OBD_GPRS_AUTH);
+                        g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_GPRS_AUTH,  new byte[] { }, 16,  EnumReadWrite.Read, EnumCommandType.READ_OBD_GPRS_AUTH);
 
                         //读取OBD SMS认证
-                        g_ClsGPSLogCOM.addCommandToBuffer(4144,  new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_OBD_SMS_AUTH);
+                        g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_SMS_AUTH,  new byte[] { }, 128, EnumReadWrite.Read, EnumCommandType.READ_OBD_SMS_AUTH);
 
                         //读取OBD 蜂鸣器认证
-                        g_ClsGPSLogCOM.addCommandToBuffer(4272,  new byte[] { }, 32,  EnumReadWrite.Read, EnumCommandType.READ_OBD_BUZZER_AUTH);
+                        g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_BUZZER_AUTH,  new byte[] { }, 32,  EnumReadWrite.Read, EnumCommandType.READ_OBD_BUZZER_AUTH);
 
                         //读取OBD 参数1
                         g_ClsGPSLogCOM.addCommandToBuffer(4305,  new byte[] { }, 100, EnumReadWrite.Read, EnumCommandType.READ_OBD_SETTINGS_PART1);
@@ -1020,7 +1020,7 @@ namespace GPSLog
                         g_ClsGPSLogCOM.addCommandToBuffer(4398,  new byte[] { }, 100, EnumReadWrite.Read, EnumCommandType.READ_OBD_SETTINGS_PART2);
 
                         //读取OBD SMS字符串 14
-                        g_ClsGPSLogCOM.addCommandToBuffer(4608,  new byte[] { }, 320, EnumReadWrite.Read, EnumCommandType.READ_OBD_SMS_STRING);
+                        g_ClsGPSLogCOM.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_STRING,  new byte[] { }, 320, EnumReadWrite.Read, EnumCommandType.READ_OBD_SMS_STRING);
                     }
 
                     //读取跃南T1协议字符串
