@@ -27,7 +27,7 @@ namespace GPSLog.Tests
             Program.g_DataBase = new ClsDB("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\gpslog.mdb");
             tracker = StandIns.StartTracker(dir, "MVT800Jalneria", log);
             Environment.CurrentDirectory = dir;
-            com = new ClsGPSLogCOM(new ClsComSettings { PortIndex = 7, Bandrate = 115200 });
+            com = new ClsGPSLogCOM(new ClsComSettings { PortIndex = 7, BaudRate = 115200 });
             Assert.IsTrue(com.OpenCOMPort());
             com.startTimers();
         }
@@ -107,7 +107,7 @@ namespace GPSLog.Tests
             com.sendCommandInBuffer();
             Assert.IsTrue(completed.WaitOne(5000));
             CollectionAssert.AreEqual(new[] { 3 }, progress);
-            Assert.IsTrue(com.ReadingPlused);
+            Assert.IsTrue(com.ReadingPaused);
 
             List<ClsLocationInfo> records = Program.g_DataBase.getLocationInfoRecord(new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), 1, StandIns.IMEI, -1);
             Assert.AreEqual(3, records.Count);
@@ -270,7 +270,7 @@ namespace GPSLog.Tests
             com.sendCommandInBuffer();
             Assert.IsTrue(paused.WaitOne(5000));
             Assert.IsFalse(completed);
-            Assert.IsTrue(com.ReadingPlused);
+            Assert.IsTrue(com.ReadingPaused);
             Assert.AreEqual(10, Program.g_DataBase.getLocationInfoRecord(new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), 1, StandIns.IMEI, -1).Count);
         }
 
@@ -281,7 +281,7 @@ namespace GPSLog.Tests
             tracker = Process.Start(new ProcessStartInfo("python3", "-c \"import os,time; m,s=os.openpty(); os.symlink(os.ttyname(s),'COM7'); time.sleep(60)\"") { UseShellExecute = false, WorkingDirectory = dir });
             StandIns.WaitFor(() => File.Exists(Path.Combine(dir, "COM7")), 10);
             Environment.CurrentDirectory = dir;
-            com = new ClsGPSLogCOM(new ClsComSettings { PortIndex = 7, Bandrate = 115200 });
+            com = new ClsGPSLogCOM(new ClsComSettings { PortIndex = 7, BaudRate = 115200 });
             com.ReplyTimeout = 1;
             com.OpenCOMPort();
             com.startTimers();

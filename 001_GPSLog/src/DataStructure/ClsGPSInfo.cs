@@ -12,7 +12,7 @@ namespace DataStructure
         public double Latitude { get; set; }
         public double Longitude { get; set; }
         public double Speed { get; set; }
-        public int Alititude { get; set; }
+        public int Altitude { get; set; }
         public short Direction { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace GPSLog
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Galvovo.WebServer.DeleCirclGeoFence(setGeoFenceCallbackValue), new object[] { lat, lng, radius });
+                this.Invoke(new Galvovo.WebServer.DeleCircleGeoFence(setGeoFenceCallbackValue), new object[] { lat, lng, radius });
                 return;
             }
             setValueToNumberField(numLatitude, (decimal)lat);

@@ -79,12 +79,12 @@ namespace GPSLog
                 // Both peak indexes start at 0. If every speed or altitude is 0 or below, the
                 // first record is reported as the peak.
                 double maxSpeed = 0; int maxSpeedIndex = 0;
-                int maxAlititude = 0; int maxAlititudeIndex = 0;
+                int maxAltitude = 0; int maxAltitudeIndex = 0;
                 double sumSpeed = 0;
                 for (int i = 0; i < trackinfoal.Count; i++)
                 {
                     ClsLocationInfo trackinfo = (ClsLocationInfo)trackinfoal[i];
-                    grvAddLocatioInfo(grvDataInfo, trackinfo);
+                    grvAddLocationInfo(grvDataInfo, trackinfo);
 
                     // The comparison is strict, so when several records share the top speed the
                     // earliest one in the list is kept; altitude below works the same way.
@@ -94,10 +94,10 @@ namespace GPSLog
                         maxSpeedIndex = i;
                     }
 
-                    if (trackinfo.GpsInfo.Alititude > maxAlititude)
+                    if (trackinfo.GpsInfo.Altitude > maxAltitude)
                     {
-                        maxAlititude = trackinfo.GpsInfo.Alititude;
-                        maxAlititudeIndex = i;
+                        maxAltitude = trackinfo.GpsInfo.Altitude;
+                        maxAltitudeIndex = i;
                     }
 
                     sumSpeed += trackinfo.GpsInfo.Speed;
@@ -105,8 +105,8 @@ namespace GPSLog
                 }
                 // Only runs when the list has at least one record, so both indexes point at real
                 // entries.
-                grvAddLocatioInfo(grvMaxSpeed, trackinfoal[maxSpeedIndex]);
-                grvAddLocatioInfo(grvMaxHigh, trackinfoal[maxAlititudeIndex]);
+                grvAddLocationInfo(grvMaxSpeed, trackinfoal[maxSpeedIndex]);
+                grvAddLocationInfo(grvMaxHigh, trackinfoal[maxAltitudeIndex]);
                 txtTotal.Text = trackinfoal.Count.ToString();
                 // Distance is the first record's odometer minus the last one's, divided by 1000.
                 // It is therefore positive only when the list runs from the latest reading to the
@@ -148,7 +148,7 @@ namespace GPSLog
                     trackinfo.GpsInfo.Latitude = Convert.ToDouble(dataGridview.Cells[2].Value);
                     trackinfo.GpsInfo.Longitude = Convert.ToDouble(dataGridview.Cells[3].Value);
                     trackinfo.GpsInfo.Speed = Convert.ToDouble(dataGridview.Cells[4].Value);
-                    trackinfo.GpsInfo.Alititude = Convert.ToInt32(dataGridview.Cells[5].Value);
+                    trackinfo.GpsInfo.Altitude = Convert.ToInt32(dataGridview.Cells[5].Value);
                     trackinfo.GpsInfo.Direction = Convert.ToInt16(dataGridview.Cells[6].Value);
 
                     trackinfoal.Add(trackinfo);
@@ -535,7 +535,7 @@ namespace GPSLog
                                     tracker.GpsInfo.Latitude.ToString("0.000000"),
                                     tracker.GpsInfo.Longitude.ToString("0.000000"),
                                     tracker.GpsInfo.Speed.ToString("0.00"),
-                                    tracker.GpsInfo.Alititude.ToString(),
+                                    tracker.GpsInfo.Altitude.ToString(),
                                     Program.getAlarmStringFromAlarmType(tracker.DeviceState.Alarm),
                                     ((float)tracker.Odometers / 1000F).ToString("0.000") });
                             }
@@ -605,7 +605,7 @@ namespace GPSLog
                         for (int i = 0; i < trackinfoal.Count; i++)
                         {
                             ClsLocationInfo tracker = trackinfoal[i];
-                            myFilestream.WriteLine(tracker.GpsInfo.GPSTime.ToString("yyyy-MM-dd HH:mm:ss") + "," + tracker.IMEIID + "," + tracker.GpsInfo.Latitude.ToString("0.000000") + "," + tracker.GpsInfo.Longitude.ToString("0.000000") + "," + tracker.GpsInfo.Speed.ToString("0.00") + "," + tracker.GpsInfo.Alititude.ToString() + "," + Program.getAlarmStringFromAlarmType(tracker.DeviceState.Alarm) + "," + ((float)tracker.Odometers / 1000F).ToString("0.000"));
+                            myFilestream.WriteLine(tracker.GpsInfo.GPSTime.ToString("yyyy-MM-dd HH:mm:ss") + "," + tracker.IMEIID + "," + tracker.GpsInfo.Latitude.ToString("0.000000") + "," + tracker.GpsInfo.Longitude.ToString("0.000000") + "," + tracker.GpsInfo.Speed.ToString("0.00") + "," + tracker.GpsInfo.Altitude.ToString() + "," + Program.getAlarmStringFromAlarmType(tracker.DeviceState.Alarm) + "," + ((float)tracker.Odometers / 1000F).ToString("0.000"));
                             // Flushes after rows 0, 10, 20 and so on, and once more after the loop
                             // for the tail.
                             if (i % 10 == 0)

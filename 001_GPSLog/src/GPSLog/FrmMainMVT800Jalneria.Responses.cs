@@ -4,7 +4,7 @@
  * progress, log read done or paused) first check InvokeRequired and re-invoke themselves on the
  * form's thread, so they can be called from other threads. Each then decodes fixed-offset byte
  * buffers into controls. User actions go through checkAndSendCommand, which only queues a command
- * on Program.g_ClsGPSLogCOM if that object exists, the device is connected and ReadingPlused is
+ * on Program.g_ClsGPSLogCOM if that object exists, the device is connected and ReadingPaused is
  * true. Some handlers then flush the queue with sendCommandInBuffer. The _readingdata flag is
  * raised while a read response is decoded, and the button handlers ignore clicks while it is set.
  * _uintReadedGPSLogIndex gives the start index for log reads and is reset to 0 when a different
@@ -252,7 +252,7 @@ namespace GPSLog
         /// with searchAllChildren true finds these controls by name at any depth, and each match is
         /// then removed through tpan.Controls.
         /// </summary>
-        public void removeDymanicPan(TableLayoutPanel tpan)
+        public void removeDynamicPan(TableLayoutPanel tpan)
         {
             Control[] removecontrol = tpan.Controls.Find("panGeoContainer", true);
             for (int i = 0; i < removecontrol.Length; i++)
@@ -654,7 +654,7 @@ namespace GPSLog
         /// <summary>
         /// Only queues the command; nothing is sent here. Callers that need it sent at once call
         /// sendCommandInBuffer afterwards. The command is rejected with a warning when there is no
-        /// communication object, no connected device, or ReadingPlused is false.
+        /// communication object, no connected device, or ReadingPaused is false.
         /// </summary>
         private void checkAndSendCommand(UInt32 offset, byte[] data, UInt16 len, EnumReadWrite readwrite, EnumCommandType cmdtype)
         {
@@ -662,7 +662,7 @@ namespace GPSLog
             {
                 if (Program.g_ClsGPSLogCOM.DeviceConnected)
                 {
-                    if (Program.g_ClsGPSLogCOM.ReadingPlused)
+                    if (Program.g_ClsGPSLogCOM.ReadingPaused)
                     {
                         Program.g_ClsGPSLogCOM.addCommandToBuffer(offset, data, len, readwrite, cmdtype);
                     }
@@ -970,9 +970,9 @@ namespace GPSLog
             if (!this.InvokeRequired)
             {
                 proReadingData.Value = 0;
-                // Setting ReadingPlused to true lets checkAndSendCommand accept queued commands
+                // Setting ReadingPaused to true lets checkAndSendCommand accept queued commands
                 // again.
-                Program.g_ClsGPSLogCOM.ReadingPlused = true;
+                Program.g_ClsGPSLogCOM.ReadingPaused = true;
                 Program.MessageBoxShow(Message.ReadingDataStopped,
                                       Common.ProgramName,
                                       MessageBoxButtons.OK,
@@ -985,7 +985,7 @@ namespace GPSLog
             }
         }
 
-        private void grvAddLocatioInfo(DataGridView grv, DataStructure.ClsLocationInfo linfo)
+        private void grvAddLocationInfo(DataGridView grv, DataStructure.ClsLocationInfo linfo)
         {
             // CreateCells(grv) builds cells to match the grid's columns, so the grid needs at
             // least nine columns for the indexes used below.
@@ -999,7 +999,7 @@ namespace GPSLog
             addrow.Cells[2].Value = linfo.GpsInfo.Latitude.ToString("###0.000000");
             addrow.Cells[3].Value = linfo.GpsInfo.Longitude.ToString("####0.000000");
             addrow.Cells[4].Value = linfo.GpsInfo.Speed.ToString("#0.00");
-            addrow.Cells[5].Value = linfo.GpsInfo.Alititude.ToString();
+            addrow.Cells[5].Value = linfo.GpsInfo.Altitude.ToString();
             addrow.Cells[6].Value = linfo.GpsInfo.Direction.ToString();
             addrow.Cells[7].Value = Program.getAlarmStringFromAlarmType(linfo.DeviceState.Alarm);
             // The odometer value is divided by 1000 and shown with three decimals. For example,

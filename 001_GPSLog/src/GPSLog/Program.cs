@@ -657,7 +657,7 @@ namespace GPSLog
                 }
 
                 commsettings.PortIndex = Convert.ToInt32(s);
-                commsettings.Bandrate = baudrate;
+                commsettings.BaudRate = baudrate;
 
 
                 g_ClsGPSLogCOM = new ClsGPSLogCOM(commsettings);
@@ -1597,23 +1597,23 @@ namespace GPSLog
                     if (g_frmMainMT90 != null)
                     {
                         if (g_frmMainMT90.Visible)
-                            client.EvnCircleGeoFence += new DeleCirclGeoFence(g_frmMainMT90.setGeoFenceCallbackValue);
+                            client.EvnCircleGeoFence += new DeleCircleGeoFence(g_frmMainMT90.setGeoFenceCallbackValue);
                     }
                     if (g_frmMainOBD != null)
                     {
                         if (g_frmMainOBD.Visible)
-                            client.EvnCircleGeoFence += new DeleCirclGeoFence(g_frmMainOBD.setGeoFenceCallbackValue);
+                            client.EvnCircleGeoFence += new DeleCircleGeoFence(g_frmMainOBD.setGeoFenceCallbackValue);
                     }
                     if (g_frmMainT1 != null)
                     {
                         if (g_frmMainT1.Visible)
-                            client.EvnCircleGeoFence += new DeleCirclGeoFence(g_frmMainT1.setGeoFenceCallbackValue);
+                            client.EvnCircleGeoFence += new DeleCircleGeoFence(g_frmMainT1.setGeoFenceCallbackValue);
                     }
 
                     if (g_frmMainMVT800Zalrotro != null)
                     {
                         if (g_frmMainMVT800Zalrotro.Visible)
-                            client.EvnCircleGeoFence += new DeleCirclGeoFence(g_frmMainMVT800Zalrotro.setGeoFenceCallbackValue);
+                            client.EvnCircleGeoFence += new DeleCircleGeoFence(g_frmMainMVT800Zalrotro.setGeoFenceCallbackValue);
                     }
                     // Each client reads on its own thread, so a slow client does not block the
                     // next accept.

@@ -87,7 +87,7 @@ namespace GPSLog.DB
                     info.GpsInfo.Latitude = Convert.ToDouble(r.GetValue(3));
                     info.GpsInfo.Longitude = Convert.ToDouble(r.GetValue(4));
                     info.GpsInfo.Speed = Convert.ToDouble(r.GetValue(5));
-                    info.GpsInfo.Alititude = Convert.ToInt32(r.GetValue(6));
+                    info.GpsInfo.Altitude = Convert.ToInt32(r.GetValue(6));
                     info.GpsInfo.Direction = Convert.ToInt16(r.GetValue(7));
                     info.DeviceState.Alarm = (EnumAlarm)Convert.ToUInt32(r.GetValue(8));
                     info.Odometers = Convert.ToUInt32(r.GetValue(9));
@@ -105,7 +105,7 @@ namespace GPSLog.DB
                 foreach (ClsLocationInfo info in records)
                     command(conn, "INSERT INTO GPSLog (IMEI, GPSTime, GPSValid, Latitude, Longitude, Speed, Altitude, Direction, Alarm, Odometers) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
                             info.IMEIID, info.GpsInfo.GPSTime, info.GpsInfo.GPSValid, info.GpsInfo.Latitude, info.GpsInfo.Longitude,
-                            info.GpsInfo.Speed, info.GpsInfo.Alititude, (int)info.GpsInfo.Direction, (int)info.DeviceState.Alarm, (int)info.Odometers).ExecuteNonQuery();
+                            info.GpsInfo.Speed, info.GpsInfo.Altitude, (int)info.GpsInfo.Direction, (int)info.DeviceState.Alarm, (int)info.Odometers).ExecuteNonQuery();
         }
     }
 }

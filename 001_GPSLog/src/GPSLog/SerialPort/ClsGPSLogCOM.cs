@@ -43,7 +43,7 @@ namespace GPSLog.SerialPort
         /// <summary>
         /// False while a log read runs; the forms queue no commands until it is true again.
         /// </summary>
-        public bool ReadingPlused = true;
+        public bool ReadingPaused = true;
         public bool DeviceConnected = false;
 
         private readonly List<ClsMLGCommand> m_commands = new List<ClsMLGCommand>();
@@ -62,7 +62,7 @@ namespace GPSLog.SerialPort
 
         public ClsGPSLogCOM(ClsComSettings settings)
         {
-            COMClass = new System.IO.Ports.SerialPort("COM" + settings.PortIndex, settings.Bandrate);
+            COMClass = new System.IO.Ports.SerialPort("COM" + settings.PortIndex, settings.BaudRate);
             COMClass.ReadTimeout = 100;
         }
 
@@ -147,9 +147,9 @@ namespace GPSLog.SerialPort
                 case EnumReadWrite.Write: sendFrame(CMD_WRITE, cmd.Offset, cmd.Data); break;
                 case EnumReadWrite.ReadDeviceInfo: sendFrame(CMD_DEVICE_INFO, 0, new byte[0]); break;
                 case EnumReadWrite.CommandWithOutData: sendFrame(CMD_COMMAND, cmd.Offset, new byte[0]); break;
-                case EnumReadWrite.ReadLogData: ReadingPlused = false; sendFrame(CMD_READ_LOG, cmd.Offset, new byte[0]); break;
-                case EnumReadWrite.ReadOBDProblem: ReadingPlused = false; sendFrame(CMD_READ_OBD, cmd.Offset, new byte[0]); break;
-                case EnumReadWrite.ReadSpeedLog: ReadingPlused = false; sendFrame(CMD_READ_SPEEDLOG, cmd.Offset, new byte[0]); break;
+                case EnumReadWrite.ReadLogData: ReadingPaused = false; sendFrame(CMD_READ_LOG, cmd.Offset, new byte[0]); break;
+                case EnumReadWrite.ReadOBDProblem: ReadingPaused = false; sendFrame(CMD_READ_OBD, cmd.Offset, new byte[0]); break;
+                case EnumReadWrite.ReadSpeedLog: ReadingPaused = false; sendFrame(CMD_READ_SPEEDLOG, cmd.Offset, new byte[0]); break;
             }
         }
 
@@ -234,7 +234,7 @@ namespace GPSLog.SerialPort
             info.GpsInfo.Latitude = BitConverter.ToInt32(Program.reverseBytes(d, at + 4, 4), 0) / 1000000.0;
             info.GpsInfo.Longitude = BitConverter.ToInt32(Program.reverseBytes(d, at + 8, 4), 0) / 1000000.0;
             info.GpsInfo.Speed = BitConverter.ToUInt16(Program.reverseBytes(d, at + 12, 2), 0) / 100.0;
-            info.GpsInfo.Alititude = BitConverter.ToInt16(Program.reverseBytes(d, at + 14, 2), 0);
+            info.GpsInfo.Altitude = BitConverter.ToInt16(Program.reverseBytes(d, at + 14, 2), 0);
             info.GpsInfo.Direction = BitConverter.ToInt16(Program.reverseBytes(d, at + 16, 2), 0);
             info.DeviceState.Alarm = (EnumAlarm)d[at + 18];
             info.GpsInfo.GPSValid = d[at + 19] != 0;
@@ -387,7 +387,7 @@ namespace GPSLog.SerialPort
                 sendFrame(cmd, next, new byte[0]);
                 return true;
             }
-            ReadingPlused = true;
+            ReadingPaused = true;
             finishCommand();
             if (m_pausing)
             {

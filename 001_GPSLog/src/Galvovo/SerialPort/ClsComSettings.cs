@@ -6,6 +6,6 @@ namespace Galvovo.SerialPort
     public class ClsComSettings
     {
         public int PortIndex { get; set; }
-        public int Bandrate { get; set; }
+        public int BaudRate { get; set; }
     }
 }

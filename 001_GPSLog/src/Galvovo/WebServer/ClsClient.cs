@@ -15,7 +15,7 @@ namespace Galvovo.WebServer
     public class ClsClient
     {
         private readonly Socket m_socket;
-        public event DeleCirclGeoFence EvnCircleGeoFence;
+        public event DeleCircleGeoFence EvnCircleGeoFence;
 
         public ClsClient(Socket socket)
         {

@@ -7,6 +7,6 @@ namespace Galvovo.WebServer
    /// <summary>
    /// 圆形地理围栏
    /// </summary>
-   public delegate void DeleCirclGeoFence(double lat, double lng, int radius);
+   public delegate void DeleCircleGeoFence(double lat, double lng, int radius);
 
 }
