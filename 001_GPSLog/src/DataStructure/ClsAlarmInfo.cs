@@ -15,16 +15,12 @@ namespace DataStructure
         private ClsGPSInfo m_GPSInfo;
         private string m_baseid;
         private EnumAlarm m_alarm;
-
-        /// <summary>
-        /// Backing field for TrackerId, despite its name.
-        /// </summary>
-        private string m_dir;
+        private string m_trackerId;
 
         public String TrackerId
         {
-            get { return m_dir; }
-            set { m_dir = value; }
+            get { return m_trackerId; }
+            set { m_trackerId = value; }
         }
         public EnumAlarm Alarm
         {

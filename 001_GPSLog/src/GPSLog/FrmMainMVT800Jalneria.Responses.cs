@@ -54,23 +54,23 @@ namespace GPSLog
             Graphics g = panTopLeft.CreateGraphics();
 
             // The text drawn is the program-wide title held in Program.g_strTitleName.
-            string status = Program.g_strTitleName;
-            SizeF sizef = g.MeasureString(status, f);
+            string strTitle = Program.g_strTitleName;
+            SizeF sizef = g.MeasureString(strTitle, f);
 
             // With the logo shown the text origin is (50, 45). When Program.g_bolShowLogo is
             // false, x moves left to 10 and y stays 45.
-            int b1X = 50;
+            int titleX = 50;
 
-            int b1Y = 45;
+            int titleY = 45;
 
             if (!Program.g_bolShowLogo)
             {
-                b1X = 10;
+                titleX = 10;
             }
 
 
             //画背景设定转移坐标：
-            g.TranslateTransform(b1X, b1Y);
+            g.TranslateTransform(titleX, titleY);
 
 
 
@@ -91,7 +91,7 @@ namespace GPSLog
             g.Restore(gs);
             // The top of the text sits at -ascent - 5, so its baseline falls about 5 pixels above
             // the translated origin (about y 40 on the panel).
-            g.DrawString(status, f, brush, 0, -fascentPixel - 5);
+            g.DrawString(strTitle, f, brush, 0, -fascentPixel - 5);
             f.Dispose();
             g.Dispose();
 
@@ -140,16 +140,16 @@ namespace GPSLog
                 // derives from this one, keeps the device itself.
                 if (Program.g_devicetype == EnumDeviceTypeForMM.MVT800Zalrotro && !(this is FrmMainMVT800Zalrotro))
                 {
-                    bool bol = false;
+                    bool isLoaded = false;
                     if (Program.g_frmMainMVT800Zalrotro == null)
                         Program.g_frmMainMVT800Zalrotro = new FrmMainMVT800Zalrotro();
                     else
-                        bol = true;
+                        isLoaded = true;
                     this.Hide();
                     if (!Program.g_frmMainMVT800Zalrotro.Visible)
                     {
                         Program.g_frmMainMVT800Zalrotro.Show();
-                        if (bol)
+                        if (isLoaded)
                             Program.g_frmMainMVT800Zalrotro.autoCheckDevice();
                     }
 
@@ -194,24 +194,24 @@ namespace GPSLog
                     // The text after byte 27 is split on commas into firmware version, IMEI,
                     // serial and name. Nothing is applied unless at least four parts arrive, so
                     // "A,B,C" leaves all four fields as they were.
-                    string m_str = Encoding.ASCII.GetString(data, 27, data.Length - 27);
-                    string[] m_arrstr = m_str.Split(new char[] { ',' });
+                    string strInfo = Encoding.ASCII.GetString(data, 27, data.Length - 27);
+                    string[] arrInfo = strInfo.Split(new char[] { ',' });
                     string imei, sn, name, fwVersion;
-                    if (m_arrstr.Length >= 4)
+                    if (arrInfo.Length >= 4)
                     {
-                        fwVersion = m_arrstr[0];
+                        fwVersion = arrInfo[0];
                         lblFirmwareVer.Text = fwVersion;
                         // Trailing NUL padding is removed from the IMEI before comparing it with
                         // the text box. When a different device reports, the log read index goes
                         // back to 0, so the next butReadData start reads from the beginning.
-                        imei = m_arrstr[1].TrimEnd(new char[] { '\0' });
+                        imei = arrInfo[1].TrimEnd(new char[] { '\0' });
                         if (imei != txtIMEI.Text)
                         {
                             _uintReadedGPSLogIndex = 0;
                         }
                         txtIMEI.Text = imei;
-                        sn = m_arrstr[2];
-                        name = m_arrstr[3];
+                        sn = arrInfo[2];
+                        name = arrInfo[3];
                         // The serial and IMEI are copied to the communication object for later
                         // commands and log reads.
                         Program.g_ClsGPSLogCOM.SN = sn;
@@ -585,8 +585,8 @@ namespace GPSLog
 
             // Asks the update web service for its latest version and compares it with the running
             // assembly's version part by part.
-            UpgradeOnlineUpgrade aouppCoreUpdate = new UpgradeOnlineUpgrade();
-            aouppCoreUpdate.StartUpgrade();
+            UpgradeOnlineUpgrade upgradeOnlineUpgrade = new UpgradeOnlineUpgrade();
+            upgradeOnlineUpgrade.StartUpgrade();
             try
             {
                 string CurrentVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();

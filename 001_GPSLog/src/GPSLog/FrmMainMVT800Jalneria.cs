@@ -461,10 +461,10 @@ namespace GPSLog
                                 }
                                 catch (Exception ex)
                                 {
-                                    string[] strAllowCOMNames = new string[Program.g_strAllCOMNames.Length - 1];
-                                    Array.Copy(Program.g_strAllCOMNames, strAllowCOMNames, Program.g_intTestingIndex);
-                                    Array.Copy(Program.g_strAllCOMNames, Program.g_intTestingIndex + 1, strAllowCOMNames, Program.g_intTestingIndex, Program.g_strAllCOMNames.Length - (Program.g_intTestingIndex) - 1);
-                                    Program.g_strAllCOMNames = strAllowCOMNames;
+                                    string[] strRemainingCOMNames = new string[Program.g_strAllCOMNames.Length - 1];
+                                    Array.Copy(Program.g_strAllCOMNames, strRemainingCOMNames, Program.g_intTestingIndex);
+                                    Array.Copy(Program.g_strAllCOMNames, Program.g_intTestingIndex + 1, strRemainingCOMNames, Program.g_intTestingIndex, Program.g_strAllCOMNames.Length - (Program.g_intTestingIndex) - 1);
+                                    Program.g_strAllCOMNames = strRemainingCOMNames;
 
 
                                     Debug.WriteLine(ex.Message);

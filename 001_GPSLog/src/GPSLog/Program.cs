@@ -1133,14 +1133,14 @@ namespace GPSLog
         public static int getBufferLastIndex(byte[] bufdata, int totallen)
         {
             int firstNullIndex = byteindex(bufdata, 0x0);
-            int endcolcolIndex = byteindex(bufdata, 0x23);
+            int sharpIndex = byteindex(bufdata, 0x23);
             int ret = totallen;
-            if (firstNullIndex >= 0 && endcolcolIndex >= 0)
-                ret = Math.Min(firstNullIndex, endcolcolIndex);
-            else if (firstNullIndex >= 0 && endcolcolIndex < 0)
+            if (firstNullIndex >= 0 && sharpIndex >= 0)
+                ret = Math.Min(firstNullIndex, sharpIndex);
+            else if (firstNullIndex >= 0 && sharpIndex < 0)
                 ret = firstNullIndex;
-            else if (firstNullIndex < 0 && endcolcolIndex >= 0)
-                ret = endcolcolIndex;
+            else if (firstNullIndex < 0 && sharpIndex >= 0)
+                ret = sharpIndex;
 
             return ret;
         }

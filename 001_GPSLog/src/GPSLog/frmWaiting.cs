@@ -160,24 +160,24 @@ namespace GPSLog
                         MyThread.Start();
                         break;
                     case DBT_DEVICEREMOVECOMPLETE:
-                        string[] vdevices = Program.getPortsNameByOrder();
-                        string vdevice = "";
-                        // vdevice ends as the last old name that is missing from the new list, or
-                        // "" when none is missing; for example, old {COM1, COM3} and new {COM1}
-                        // give "COM3".
+                        string[] remaindevices = Program.getPortsNameByOrder();
+                        string removeddevice = "";
+                        // removeddevice ends as the last old name that is missing from the new
+                        // list, or "" when none is missing; for example, old {COM1, COM3} and new
+                        // {COM1} give "COM3".
                         for (int i = 0; i < Program.g_strAllCOMNames.Length; i++)
                         {
-                            bool isvexisted = true;
-                            for (int k = 0; k < vdevices.Length; k++)
+                            bool isRemoved = true;
+                            for (int k = 0; k < remaindevices.Length; k++)
                             {
-                                if (vdevices[k] == Program.g_strAllCOMNames[i])
+                                if (remaindevices[k] == Program.g_strAllCOMNames[i])
                                 {
-                                    isvexisted = false;
+                                    isRemoved = false;
                                     break;
                                 }
                             }
-                            if (isvexisted)
-                                vdevice = Program.g_strAllCOMNames[i];
+                            if (isRemoved)
+                                removeddevice = Program.g_strAllCOMNames[i];
                         }
 
                         #region 检测已连接设备是否被移除
@@ -187,7 +187,7 @@ namespace GPSLog
                         {
                             if (Program.g_ClsGPSLogCOM.DeviceConnected)
                             {
-                                if (Program.g_ClsGPSLogCOM.COMClass.PortName == vdevice)
+                                if (Program.g_ClsGPSLogCOM.COMClass.PortName == removeddevice)
                                 {
                                     Program.g_ClsGPSLogCOM.CloseCOMPort();//如果已有设备连接，应断开连接
                                     notifyIcon1.Text = Resources.WinFormResource.Disconnected;
@@ -204,8 +204,8 @@ namespace GPSLog
                         // The saved list is replaced only after the comparison, which needs the
                         // old names; the probe index follows its port into the new list.
                         if (Program.g_intTestingIndex < Program.g_strAllCOMNames.Length)
-                            Program.g_intTestingIndex = Math.Max(0, Array.IndexOf(vdevices, Program.g_strAllCOMNames[Program.g_intTestingIndex]));
-                        Program.g_strAllCOMNames = vdevices;
+                            Program.g_intTestingIndex = Math.Max(0, Array.IndexOf(remaindevices, Program.g_strAllCOMNames[Program.g_intTestingIndex]));
+                        Program.g_strAllCOMNames = remaindevices;
                         break;
 
                 }
@@ -238,7 +238,7 @@ namespace GPSLog
             Font fontinfo = new Font("Tahoma", 8, FontStyle.Regular);
             Graphics g = panTopLeft.CreateGraphics();
 
-            string testString = Program.g_strTitleName;
+            string strTitle = Program.g_strTitleName;
             string strInfo = Resources.WinFormResource.WaitingConnecting + new string('.', m_ptcount);
 
             // 测量上面字符串的像素大小
@@ -256,13 +256,12 @@ namespace GPSLog
 
             // Calculate actual offset of first text line
             int fontAscent = font.FontFamily.GetCellAscent(font.Style);
-            int fontDescent = font.FontFamily.GetLineSpacing(font.Style);
+            int fontLineSpacing = font.FontFamily.GetLineSpacing(font.Style);
             int fontHeight = Convert.ToInt16(font.GetHeight(g));
 
-            // fontDescent holds the line spacing, so offset is the pixel height scaled by ascent
-            // over line spacing, using integer math; for example, height 26, ascent 2000 and
-            // spacing 2500 give 26 * 2000 / 2500 = 20.
-            int offset = fontHeight * fontAscent / fontDescent;
+            // offset is the pixel height scaled by ascent over line spacing, using integer math;
+            // for example, height 26, ascent 2000 and spacing 2500 give 26 * 2000 / 2500 = 20.
+            int offset = fontHeight * fontAscent / fontLineSpacing;
 
             // Save state before drawing
             GraphicsState state = g.Save();
@@ -273,7 +272,7 @@ namespace GPSLog
             // Draw the text
 
 
-            g.DrawString(testString, font, flickertext, (float)0, -offset - 5);
+            g.DrawString(strTitle, font, flickertext, (float)0, -offset - 5);
             // The info line uses the small font and is indented 40 px, 25 px below the title line
             // (-offset + 20 against -offset - 5).
             g.DrawString(strInfo, fontinfo, flickertext, (float)40, -offset + 20);
@@ -535,17 +534,17 @@ namespace GPSLog
                                 {
                                     //解决问题：当插入两个USB设备都是乱码，不改变端口状态也不再刷新串口状态
                                     //从数组中除掉这个端口号 
-                                    String[] strAllCOMNames0;
+                                    String[] strRemainingCOMNames;
                                     // Builds a list one shorter without the current entry; for
                                     // example, {COM1, COM2, COM3} with index 1 copies COM1, then
                                     // COM3, giving {COM1, COM3}.
-                                    strAllCOMNames0 = new String[Program.g_strAllCOMNames.Length - 1];
-                                    Array.Copy(Program.g_strAllCOMNames, strAllCOMNames0, Program.g_intTestingIndex);//取第一位端口号到异常端口为止
+                                    strRemainingCOMNames = new String[Program.g_strAllCOMNames.Length - 1];
+                                    Array.Copy(Program.g_strAllCOMNames, strRemainingCOMNames, Program.g_intTestingIndex);//取第一位端口号到异常端口为止
 
-                                    Array.Copy(Program.g_strAllCOMNames, Program.g_intTestingIndex + 1, strAllCOMNames0, Program.g_intTestingIndex, Program.g_strAllCOMNames.Length - Program.g_intTestingIndex - 1);//取异常端口后一位到最后一位
+                                    Array.Copy(Program.g_strAllCOMNames, Program.g_intTestingIndex + 1, strRemainingCOMNames, Program.g_intTestingIndex, Program.g_strAllCOMNames.Length - Program.g_intTestingIndex - 1);//取异常端口后一位到最后一位
 
 
-                                    Program.g_strAllCOMNames = strAllCOMNames0;
+                                    Program.g_strAllCOMNames = strRemainingCOMNames;
                                     Debug.WriteLine(ex.Message);
                                 }
                             }
@@ -621,31 +620,31 @@ namespace GPSLog
         /// </summary>
         private void btnGo_Click(object sender, EventArgs e)
         {
-            int btType = Convert.ToInt32(((ComboBoxItem)cmbType.SelectedItem).Value);
-            if (btType == 0)
+            int modelCode = Convert.ToInt32(((ComboBoxItem)cmbType.SelectedItem).Value);
+            if (modelCode == 0)
             {
                 showFormByDeviceType(EnumDeviceTypeForMM.MT90EN);
             }
-            else if (btType == 1 || btType == 4)
+            else if (modelCode == 1 || modelCode == 4)
             {
                 showFormByDeviceType(EnumDeviceTypeForMM.T1);
             }
-            else if (btType == 2)
+            else if (modelCode == 2)
             {
                 showFormByDeviceType(EnumDeviceTypeForMM.T1YUENAN);
             }
-            else if (btType == 3)
+            else if (modelCode == 3)
             {
                 showFormByDeviceType(EnumDeviceTypeForMM.TC68EN);
             }
-            else if (btType == 5)
+            else if (modelCode == 5)
             {
                 if (Program.g_bolMVT800ShowJalneria)
                     showFormByDeviceType(EnumDeviceTypeForMM.MVT800Jalneria);
                 else
                     showFormByDeviceType(EnumDeviceTypeForMM.MVT800Zalrotro);
             }
-            else if (btType == 7)
+            else if (modelCode == 7)
             {
                 if (Program.g_bolShowTC68S)
                     showFormByDeviceType(EnumDeviceTypeForMM.TC68SEN);
@@ -659,8 +658,8 @@ namespace GPSLog
         /// </summary>
         private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int btType = Convert.ToInt32(((ComboBoxItem)cmbType.SelectedItem).Value);
-            if (btType == 255)
+            int modelCode = Convert.ToInt32(((ComboBoxItem)cmbType.SelectedItem).Value);
+            if (modelCode == 255)
             {
                 btnGo.Visible = false;
             }

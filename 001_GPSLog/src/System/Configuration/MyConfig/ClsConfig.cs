@@ -2,7 +2,7 @@
  * Keeps settings in an XmlDocument under one root element, loaded either from a file path or from
  * an XML string. The path constructor creates a file holding an empty root element when none
  * exists. If loading fails, it falls back to the same empty document in memory and leaves
- * FileIsTrue false. Read and Write overloads treat keys as XPath relative to the root element.
+ * FileLoaded false. Read and Write overloads treat keys as XPath relative to the root element.
  * Writes change only the in-memory document until Save writes it back to the path given at
  * construction.
  */
@@ -22,7 +22,7 @@ namespace System.Configuration.MyConfig
         /// Set to true only when the file at the given path was found or created and then parsed.
         /// The in-memory fallback leaves it false.
         /// </summary>
-        public bool FileIsTrue = false;
+        public bool FileLoaded = false;
 
         public ClsConfig()
         {
@@ -47,21 +47,21 @@ namespace System.Configuration.MyConfig
                     stream.Close();
                 }
                 doc.Load(xmlFileName);
-                FileIsTrue = true;
+                FileLoaded = true;
             }
             catch
             {
                 // The fallback gives doc a root element, so later Read and Write calls that go
                 // through DocumentElement still have a node to work on.
                 doc.LoadXml("<?xml version=\"1.0\" encoding=\"gb2312\"?><Settings></Settings>");
-                FileIsTrue = false;
+                FileLoaded = false;
             }
         }
 
         /// <summary>
         /// The bool is never read; it only tells this overload apart from the path constructor.
         /// </summary>
-        public ClsConfig(string xml, bool f)
+        public ClsConfig(string xml, bool isXml)
         {
             doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -104,7 +104,7 @@ namespace System.Configuration.MyConfig
         /// single name rather than a path. For example, Write("Port","Tcp","5000") on an empty root
         /// yields &lt;Port&gt;&lt;Tcp&gt;5000&lt;/Tcp&gt;&lt;/Port&gt;.
         /// </summary>
-        public void Write(string key, string childkey, string defaultvalue)
+        public void Write(string key, string childkey, string value)
         {
             XmlNode parent = doc.DocumentElement.SelectSingleNode(key);
             XmlNode child, created;
@@ -113,12 +113,12 @@ namespace System.Configuration.MyConfig
                 child = parent.SelectSingleNode(childkey);
                 if (child != null)
                 {
-                    child.InnerText = defaultvalue;
+                    child.InnerText = value;
                 }
                 else
                 {
                     created = doc.CreateNode(XmlNodeType.Element, childkey, "");
-                    created.InnerText = defaultvalue;
+                    created.InnerText = value;
                     parent.AppendChild(created);
                 }
             }
@@ -127,7 +127,7 @@ namespace System.Configuration.MyConfig
                 XmlNode newParent = doc.CreateNode(XmlNodeType.Element, key, "");
                 doc.DocumentElement.AppendChild(newParent);
                 created = doc.CreateNode(XmlNodeType.Element, childkey, "");
-                created.InnerText = defaultvalue;
+                created.InnerText = value;
                 newParent.AppendChild(created);
             }
         }
@@ -206,7 +206,7 @@ namespace System.Configuration.MyConfig
             }
         }
 
-        public string Read(string key, string Childkey, string value)
+        public string Read(string key, string Childkey, string defaultvalue)
         {
             XmlNode parent = doc.DocumentElement.SelectSingleNode(key);
             if (parent != null)
@@ -217,10 +217,10 @@ namespace System.Configuration.MyConfig
                     return child.InnerText;
                 }
                 else
-                    return value;
+                    return defaultvalue;
             }
             else
-                return value;
+                return defaultvalue;
         }
 
         /// <summary>
