@@ -43,7 +43,7 @@ namespace GPSLog
             dataGridViewRow.Cells[1].Value = tripinfo.BeginTime.ToString("yyyy-MM-dd HH:mm:ss");
             dataGridViewRow.Cells[2].Value = tripinfo.EndTime.ToString("yyyy-MM-dd HH:mm:ss");
             dataGridViewRow.Cells[3].Value = (tripinfo.EndTime - tripinfo.BeginTime).ToString();
-            dataGridViewRow.Cells[4].Value = ((float)(tripinfo.EndOdometers - tripinfo.BeginOdometers) / 1000F).ToString("0.000");
+            dataGridViewRow.Cells[4].Value = ((tripinfo.EndOdometers - tripinfo.BeginOdometers) / 1000F).ToString("0.000");
             dataGridViewRow.Cells[5].Value = tripinfo.AverageSpeed.ToString("0.0000");
 
             grv.Rows.Add(dataGridViewRow);
@@ -83,7 +83,7 @@ namespace GPSLog
                 double sumSpeed = 0;
                 for (int i = 0; i < trackinfoal.Count; i++)
                 {
-                    ClsLocationInfo trackinfo = (ClsLocationInfo)trackinfoal[i];
+                    ClsLocationInfo trackinfo = trackinfoal[i];
                     grvAddLocationInfo(grvDataInfo, trackinfo);
 
                     // The comparison is strict, so when several records share the top speed the
@@ -111,7 +111,7 @@ namespace GPSLog
                 // Distance is the first record's odometer minus the last one's, divided by 1000.
                 // It is therefore positive only when the list runs from the latest reading to the
                 // earliest. For example, 250000 and 238000 give "12.000".
-                txtOdometers.Text = ((float)(trackinfoal[0].Odometers - trackinfoal[trackinfoal.Count - 1].Odometers) / 1000F).ToString("0.000");
+                txtOdometers.Text = ((trackinfoal[0].Odometers - trackinfoal[trackinfoal.Count - 1].Odometers) / 1000F).ToString("0.000");
                 // Elapsed time is also first minus last. A TimeSpan prints as "hh:mm:ss", with a
                 // leading "d." once it passes a day.
                 txtTotalTime.Text = (trackinfoal[0].GpsInfo.GPSTime - trackinfoal[trackinfoal.Count - 1].GpsInfo.GPSTime).ToString();
@@ -167,7 +167,7 @@ namespace GPSLog
         private void drawDataPro()
         {
             System.Drawing.Graphics pro_graphics = proReadingData.ProgressBar.CreateGraphics();
-            System.Drawing.Font font = new System.Drawing.Font("Tahoma", Convert.ToSingle(8), System.Drawing.FontStyle.Regular);
+            System.Drawing.Font font = new System.Drawing.Font("Tahoma", 8, System.Drawing.FontStyle.Regular);
             string str = proReadingData.Value.ToString() + " / " + _logbuffer.ToString();
             System.Drawing.SizeF sf = pro_graphics.MeasureString(str, font);
             float x = proReadingData.Width / 2 - 40;
@@ -217,8 +217,7 @@ namespace GPSLog
                 }
                 else
                 {
-                    SerialPort.DeleDataReceived showprogre = new SerialPort.DeleDataReceived(showProgress);
-                    this.Invoke(showprogre, new object[] { readed, left });
+                    this.Invoke(new SerialPort.DeleDataReceived(showProgress), new object[] { readed, left });
                 }
             }
             catch (Exception ex)
@@ -537,7 +536,7 @@ namespace GPSLog
                                     tracker.GpsInfo.Speed.ToString("0.00"),
                                     tracker.GpsInfo.Altitude.ToString(),
                                     Program.getAlarmStringFromAlarmType(tracker.DeviceState.Alarm),
-                                    ((float)tracker.Odometers / 1000F).ToString("0.000") });
+                                    (tracker.Odometers / 1000F).ToString("0.000") });
                             }
                             // 转换并保存到Excel中
                             JExcel.DataTableToExcel(dt, sdlg.FileName);
@@ -605,7 +604,7 @@ namespace GPSLog
                         for (int i = 0; i < trackinfoal.Count; i++)
                         {
                             ClsLocationInfo tracker = trackinfoal[i];
-                            myFilestream.WriteLine(tracker.GpsInfo.GPSTime.ToString("yyyy-MM-dd HH:mm:ss") + "," + tracker.IMEIID + "," + tracker.GpsInfo.Latitude.ToString("0.000000") + "," + tracker.GpsInfo.Longitude.ToString("0.000000") + "," + tracker.GpsInfo.Speed.ToString("0.00") + "," + tracker.GpsInfo.Altitude.ToString() + "," + Program.getAlarmStringFromAlarmType(tracker.DeviceState.Alarm) + "," + ((float)tracker.Odometers / 1000F).ToString("0.000"));
+                            myFilestream.WriteLine(tracker.GpsInfo.GPSTime.ToString("yyyy-MM-dd HH:mm:ss") + "," + tracker.IMEIID + "," + tracker.GpsInfo.Latitude.ToString("0.000000") + "," + tracker.GpsInfo.Longitude.ToString("0.000000") + "," + tracker.GpsInfo.Speed.ToString("0.00") + "," + tracker.GpsInfo.Altitude.ToString() + "," + Program.getAlarmStringFromAlarmType(tracker.DeviceState.Alarm) + "," + (tracker.Odometers / 1000F).ToString("0.000"));
                             // Flushes after rows 0, 10, 20 and so on, and once more after the loop
                             // for the tail.
                             if (i % 10 == 0)
@@ -762,7 +761,7 @@ namespace GPSLog
             string trackerid = txtTrackerID.Text;
             string filename = (trackerid.Length > 0 ? trackerid + "-" : "") + product + "-" + time + ".mms";
 
-            sdlg.FileName = (trackerid.Length > 0 ? trackerid + "-" : "") + product + "-" + time + ".mms";
+            sdlg.FileName = filename;
             // The dialog asks before overwriting, and a confirmed file is deleted here; a failed
             // delete is only logged and writing goes ahead.
             sdlg.OverwritePrompt = true;

@@ -44,18 +44,15 @@ namespace GPSLog
         private void panTopLeft_Paint(object sender, PaintEventArgs e)
         {
 
-            Brush selBrush = Brushes.DimGray;
             Brush brush = Brushes.White;
-            // A new 16pt bold Tahoma font is built on every paint and used both to measure and to
-            // draw the title.
-            Font f = new Font("Tahoma", Convert.ToInt16(16), FontStyle.Bold);
+            // A new 16pt bold Tahoma font is built on every paint and used to draw the title.
+            Font f = new Font("Tahoma", 16, FontStyle.Bold);
 
 
             Graphics g = panTopLeft.CreateGraphics();
 
             // The text drawn is the program-wide title held in Program.g_strTitleName.
             string strTitle = Program.g_strTitleName;
-            SizeF sizef = g.MeasureString(strTitle, f);
 
             // With the logo shown the text origin is (50, 45). When Program.g_bolShowLogo is
             // false, x moves left to 10 and y stays 45.
@@ -86,9 +83,6 @@ namespace GPSLog
             // Multiplying before dividing keeps the integer result from collapsing to 0.
             int fascentPixel = fheight * fascent / flineSpace;
 
-            GraphicsState gs = g.Save();
-
-            g.Restore(gs);
             // The top of the text sits at -ascent - 5, so its baseline falls about 5 pixels above
             // the translated origin (about y 40 on the panel).
             g.DrawString(strTitle, f, brush, 0, -fascentPixel - 5);
@@ -130,9 +124,7 @@ namespace GPSLog
         {
             if (!this.InvokeRequired)
             {
-                UInt16 deviceType = BitConverter.ToUInt16(Program.reverseBytes(data, 0, 2), 0);
-
-                Program.g_devicetype = (EnumDeviceTypeForMM)deviceType;
+                Program.g_devicetype = (EnumDeviceTypeForMM)BitConverter.ToUInt16(Program.reverseBytes(data, 0, 2), 0);
 
                 // For the Zalrotro model this form hides itself and hands over to that model's
                 // main form. The form is created once and reused afterwards. autoCheckDevice runs
@@ -326,14 +318,14 @@ namespace GPSLog
                             this.cmbSpeedometer.SelectedIndex = speedunit;
                             // The coefficient at bytes 11–12 is read directly in machine byte
                             // order, without Program.reverseBytes.
-                            numVehicleTransferCoefficient.Value = (decimal)(BitConverter.ToUInt16(data, 11));
+                            numVehicleTransferCoefficient.Value = BitConverter.ToUInt16(data, 11);
 
                         }
                         break;
                     case EnumCommandType.READ_GTVT_GPRS_SETTINGS:
                         // The minimum length is 114 bytes, exactly enough for the last field, the
                         // port text at bytes 109–113.
-                        if (data.Length >= 0 * 8 + 50 + 64)
+                        if (data.Length >= 114)
                         {
                             bool boltvlink=Convert.ToBoolean(data[0]);
                             
@@ -532,9 +524,7 @@ namespace GPSLog
         /// </summary>
         private double getLatiLong(byte[] data)
         {
-            double d;
-            d = Convert.ToDouble(BitConverter.ToInt32(data, 0)) / 1000000;
-            return d;
+            return Convert.ToDouble(BitConverter.ToInt32(data, 0)) / 1000000;
         }
 
         public void WriteDataResponsed(bool success)
@@ -1004,7 +994,7 @@ namespace GPSLog
             addrow.Cells[7].Value = Program.getAlarmStringFromAlarmType(linfo.DeviceState.Alarm);
             // The odometer value is divided by 1000 and shown with three decimals. For example,
             // 12345 gives "12.345".
-            addrow.Cells[8].Value = ((float)linfo.Odometers / 1000f).ToString("0.000");
+            addrow.Cells[8].Value = (linfo.Odometers / 1000f).ToString("0.000");
             grv.Rows.Add(addrow);
         }
 

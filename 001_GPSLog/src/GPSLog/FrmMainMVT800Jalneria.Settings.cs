@@ -357,7 +357,7 @@ namespace GPSLog
             byte[] btInput=new byte[7]{Convert.ToByte(chkCallforSMS.Checked),
                                         Convert.ToByte(chkSMSFormat.Checked),
                                         Convert.ToByte(chkRejectCall.Checked),
-                            Convert.ToByte(chkTrackerOn.Checked),Convert.ToByte(0),
+                            Convert.ToByte(chkTrackerOn.Checked),0,
                             Convert.ToByte(chkGPSBinding.Checked),Convert.ToByte(chkLEDOff.Checked)};
             checkAndSendCommand(0x0090, btInput, (ushort)btInput.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             btInput = new byte[1] { Convert.ToByte(chkExtPowerCut.Checked) };

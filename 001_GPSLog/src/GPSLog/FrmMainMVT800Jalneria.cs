@@ -572,7 +572,6 @@ namespace GPSLog
             Dictionary<string, string> dc = Program.g_DataBase.getAllTrackerNames();
             foreach (string t in l)
             {
-                string s = t;
                 ComboBoxItem c = new ComboBoxItem();
                 if (dc.ContainsKey(t))
                 {
@@ -695,7 +694,7 @@ namespace GPSLog
                 // with argument false; the result is never collected, so loading does not wait for
                 // it.
                 AsyncEventHandler asynchandler = new AsyncEventHandler(OnlineUpgrade);
-                IAsyncResult async = asynchandler.BeginInvoke(false, null, null);
+                asynchandler.BeginInvoke(false, null, null);
 
             }
 

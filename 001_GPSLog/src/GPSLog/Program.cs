@@ -344,8 +344,7 @@ namespace GPSLog
                     string[] str = decodedstrJson.Split(',');
                     if (str.Length >= 2)
                     {
-                        string _strLanguage = g_strLanguage.ToLower();
-                        if (_strLanguage == "zh-cn")
+                        if (g_strLanguage.ToLower() == "zh-cn")
                             return str[1];
                         else
                             return str[0];
@@ -748,8 +747,7 @@ namespace GPSLog
         /// </summary>
         public static string getAlarmStringFromAlarmType(UInt32 alarmid)
         {
-            EnumAlarm alarmtype = (EnumAlarm)alarmid;
-            return getAlarmStringFromAlarmType(alarmtype);
+            return getAlarmStringFromAlarmType((EnumAlarm)alarmid);
         }
 
         /// <summary>
@@ -1410,8 +1408,8 @@ namespace GPSLog
             bytes_12[6] = Convert.ToByte((Convert.ToByte(auth.OilSteal) << 5) +
                                         (Convert.ToByte(auth.Arm) << 7));
 
-            bytes_12[7] = Convert.ToByte(Convert.ToByte(Convert.ToByte(auth.Disarm)) +    
-                                        Convert.ToByte(Convert.ToByte(auth.Stealing) << 1) +
+            bytes_12[7] = Convert.ToByte(Convert.ToByte(auth.Disarm) +
+                                        (Convert.ToByte(auth.Stealing) << 1) +
                                         (Convert.ToByte(auth.TC68S_IgnitionOn) << 2) +
                                         (Convert.ToByte(auth.TC68S_IgnitionOff) << 3));
             bytes_12[8] = Convert.ToByte(Convert.ToByte(auth.In1_Call_Enable) +

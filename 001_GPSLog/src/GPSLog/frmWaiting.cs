@@ -231,8 +231,7 @@ namespace GPSLog
         /// </summary>
         private void paintTitle(object sender, PaintEventArgs e)
         {
-            Brush flicker = Brushes.DimGray;
-            Brush flickertext = Brushes.White;
+            Brush textBrush = Brushes.White;
 
             Font font = new Font("Tahoma", 16, FontStyle.Bold);
             Font fontinfo = new Font("Tahoma", 8, FontStyle.Regular);
@@ -240,10 +239,6 @@ namespace GPSLog
 
             string strTitle = Program.g_strTitleName;
             string strInfo = Resources.WinFormResource.WaitingConnecting + new string('.', m_ptcount);
-
-            // 测量上面字符串的像素大小
-            SizeF stringSize = g.MeasureString(strInfo, font);
-
 
             // x = 60 clears pictureBox1, which sits at x 12 and is 40 px wide, so it ends at 52.
             int titleX = 60;
@@ -263,19 +258,11 @@ namespace GPSLog
             // for example, height 26, ascent 2000 and spacing 2500 give 26 * 2000 / 2500 = 20.
             int offset = fontHeight * fontAscent / fontLineSpacing;
 
-            // Save state before drawing
-            GraphicsState state = g.Save();
-
-            // Now restore the state
-            g.Restore(state);
-
             // Draw the text
-
-
-            g.DrawString(strTitle, font, flickertext, (float)0, -offset - 5);
+            g.DrawString(strTitle, font, textBrush, 0, -offset - 5);
             // The info line uses the small font and is indented 40 px, 25 px below the title line
             // (-offset + 20 against -offset - 5).
-            g.DrawString(strInfo, fontinfo, flickertext, (float)40, -offset + 20);
+            g.DrawString(strInfo, fontinfo, textBrush, 40, -offset + 20);
             font.Dispose();
             fontinfo.Dispose();
             g.Dispose();
@@ -448,8 +435,7 @@ namespace GPSLog
             }
             else
             {
-                ushort usType = BitConverter.ToUInt16(Program.reverseBytes(data, 0, 2), 0);
-                Program.g_devicetype = (EnumDeviceTypeForMM)usType;
+                Program.g_devicetype = (EnumDeviceTypeForMM)BitConverter.ToUInt16(Program.reverseBytes(data, 0, 2), 0);
                 showFormByDeviceType(Program.g_devicetype);
             }
         }
@@ -550,9 +536,6 @@ namespace GPSLog
                             }
                             else
                                 Program.g_intTestingIndex = 0;
-                        }
-                        else
-                        {
                         }
                     }
                     // Round-robin step: with three ports, index 0 becomes 1, and index 2 wraps to

@@ -264,9 +264,7 @@ namespace System.Configuration.MyConfig
 
         public XmlNodeList NodeRead()
         {
-            XmlNode root = doc.DocumentElement;
-            XmlNodeList children = root.ChildNodes;
-            return children;
+            return doc.DocumentElement.ChildNodes;
         }
     }
 }
