@@ -169,7 +169,6 @@ namespace GPSLog
             System.Drawing.Graphics pro_graphics = proReadingData.ProgressBar.CreateGraphics();
             System.Drawing.Font font = new System.Drawing.Font("Tahoma", 8, System.Drawing.FontStyle.Regular);
             string str = proReadingData.Value.ToString() + " / " + _logbuffer.ToString();
-            System.Drawing.SizeF sf = pro_graphics.MeasureString(str, font);
             float x = proReadingData.Width / 2 - 40;
             float y = proReadingData.Height / 2 - 6;
 

@@ -1109,16 +1109,16 @@ namespace GPSLog
             // An out-of-range request gets an empty array from subBytes, and so an empty string.
             // Otherwise the text stops at the first zero byte, so "AB\0C" read from 0 with length
             // 4 gives "AB".
-            byte[] data1 = subBytes(data, start, len);
+            byte[] subdata = subBytes(data, start, len);
 
-            int j = byteindex(data1, 0x0);
+            int j = byteindex(subdata, 0x0);
             if (j != -1)
             {
-                return Encoding.ASCII.GetString(data1, 0, j);
+                return Encoding.ASCII.GetString(subdata, 0, j);
             }
             else
             {
-                return Encoding.ASCII.GetString(data1);
+                return Encoding.ASCII.GetString(subdata);
             }
         }
 
@@ -1174,9 +1174,9 @@ namespace GPSLog
         {
             // If subBytes returned an empty array, getBufferLastIndex sees length 0 and returns 0,
             // so the result is "".
-            byte[] data1 = subBytes(data, start, len);
-            int j = getBufferLastIndex(data1, data1.Length);
-            return Encoding.ASCII.GetString(data1, 0, j);  
+            byte[] subdata = subBytes(data, start, len);
+            int j = getBufferLastIndex(subdata, subdata.Length);
+            return Encoding.ASCII.GetString(subdata, 0, j);  
         }
         #endregion
          /// <summary>
